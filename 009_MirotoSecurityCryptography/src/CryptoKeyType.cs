@@ -1,0 +1,7 @@
+namespace Miroto.Security.Cryptography
+{
+    public enum CryptoKeyType
+    {
+        Aes256 = 53
+    }
+}

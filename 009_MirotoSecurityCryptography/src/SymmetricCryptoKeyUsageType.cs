@@ -1,0 +1,8 @@
+namespace Miroto.Security.Cryptography
+{
+    public enum SymmetricCryptoKeyUsageType
+    {
+        Unprotect,
+        Protect
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using Talranor.Common;
+using System.ServiceModel;
+using Talranor.Files;
+using Miroto.Pm.PortalApi.Client.Interfaces;
+using System.Runtime.Serialization;
+using NodStruktur = Miroto.Pm.Api.NodStruktur.DataContracts;
+using Grund = Miroto.Pm.Api.Grund.DataContracts;
+using Miroto.Common;
+using Miroto.Common.Errors;
+
+namespace Miroto.Pm.Api.Aktör.DataContracts
+{
+  /// <summary>
+  /// Argument som används när ny AktorEnkelKommunikation ska skapas
+  /// </summary>
+  [DataContract(Namespace = "http://schemas.miroto.example/x1/pm/fastighet/ws/1")]
+  public class SparaAktörEnkelKomunikationArgSkapa
+  {
+    /// <summary>
+    /// Den skapade entitetens GUID
+    /// </summary>
+    [DataMember]
+    public String Guid { get; set; }
+  }
+}

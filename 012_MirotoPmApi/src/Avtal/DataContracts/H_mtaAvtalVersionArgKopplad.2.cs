@@ -1,0 +1,31 @@
+using System.Runtime.Serialization;
+
+namespace Miroto.Pm.Api.Avtal.DataContracts
+{
+    using Miroto.Pm.Api.Core;
+
+    /// <summary>HämtaAvtalVersionArgKopplad</summary>
+    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
+    public class HämtaAvtalVersionArgKopplad
+    {
+        /// <summary>FrånDebitering</summary>
+        [DataMember]
+        public bool? FrånDebitering { get; set; }
+
+        /// <summary>FrånAktör</summary>
+        [DataMember]
+        public bool? FrånAktör { get; set; }
+
+        /// <summary>FrånPåMätarställning</summary>
+        [DataMember]
+        public bool? FrånPåMätarställning { get; set; }
+
+        /// <summary>FrånFakturaexportrad</summary>
+        [DataMember]
+        public bool? FrånFakturaexportrad { get; set; }
+
+        /// <summary>FråndocumenthanteringDokument</summary>
+        [DataMember]
+        public bool? FråndocumenthanteringDokument { get; set; }
+    }
+}

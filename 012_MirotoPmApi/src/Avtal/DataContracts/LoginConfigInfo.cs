@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Miroto.Pm.Api.Avtal.DataContracts
+{
+    /// <summary>
+    /// Role nests LoginRoleInfo, which in turn nests logins, so the payload grows with both counts.
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
+    public class LoginConfigInfo
+    {
+        public string LocalDisplayName { get; set; }
+
+        public string LocalOrganisationDisplayName { get; set; }
+
+        public string LocalOrganisationWebAddress { get; set; }
+
+        public string LocalRealm { get; set; }
+
+        public string LocalFederationMemberGuid { get; set; }
+
+        public List<LoginRoleInfo> Role { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+
+namespace Miroto.Pm.Api.Core.DataContracts.Modell
+{
+	/// <summary>
+	/// Uses the portal API namespace instead of the namespace of the other contracts here.
+	/// </summary>
+	[DataContract(Namespace = "http://schemas.vendor.example/x1/pm/portalapi/ws/1")]
+	public class SparaSigneringDepositionInfo
+	{
+		/// <summary>
+		/// Neither member carries a DataMember attribute.
+		/// </summary>
+		public int? fakturaId { get; set; }
+
+		/// <summary>
+		/// Markera signering som klar.
+		/// </summary>
+		public bool SigneringKlarMarkerad { get; set; }
+	}
+
+}

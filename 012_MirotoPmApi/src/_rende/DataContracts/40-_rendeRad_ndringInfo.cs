@@ -1,0 +1,33 @@
+using Talranor.Common.NHibernate.DataContracts;
+using Talranor.Files.Persistenta.DataContracts;
+using Talranor.Common.DataContracts;
+using Talranor.Common.Criteria;
+using Talranor.Common.Enums;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Miroto.Pm.Api.Grund.DataContracts;
+using Miroto.Pm.Api.Ärende.DataContracts;
+using Miroto.Pm.Api.Ekonomi.DataContracts;
+
+namespace Miroto.Pm.Api.Ärende.DataContracts
+{
+	/// <summary>
+	/// Describes one change made to a case row, with the source of the change given both as an id
+	/// and as a system name.
+	/// </summary>
+	[DataContract(Namespace = Pm.Konstant.WsNamespace)]
+	public class ÄrendeRadÄndringInfo
+	{
+		[DataMember()]
+		public long Id { get; set; } 
+
+		[DataMember()]
+		public int ÄndringKällaId { get; set; } 
+
+		[DataMember()]
+		public string ÄndringKällaSystemName { get; set; } 
+
+		[DataMember()]
+		public string Internnotering { get; set; }
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Talranor.Common.NHibernate.DataContracts;
+using Talranor.Files.Persistenta.DataContracts;
+using Talranor.Common.DataContracts;
+using Talranor.Common.Criteria;
+using Talranor.Common.Enums;
+using Miroto.Pm.Api.Ärende.DataContracts;
+
+namespace Miroto.Pm.Api.Ärende.DataContracts
+{
+	/// <summary>
+	/// Criteria for fetching customer prices. HämtaKundPris must be true for any price to be
+	/// fetched. Datum is the reference date for the history and future flags.
+	/// </summary>
+	[DataContract(Namespace = Pm.Konstant.WsNamespace)]
+	public class HämtaÄrendeinställningArgKundPris
+	{
+		[DataMember()]
+		public bool HämtaKundPris { get; set; } 
+
+		[DataMember()]
+		public int NodKlassId { get; set; } 
+		[DataMember()]
+		public DateTime Datum { get; set; } 
+
+		[DataMember()]
+		public bool VisaBorttagna { get; set; } 
+
+		[DataMember()]
+		public bool VisaHistorik { get; set; } 
+
+		[DataMember()]
+		public bool VisaFramtida { get; set; }
+	}
+}

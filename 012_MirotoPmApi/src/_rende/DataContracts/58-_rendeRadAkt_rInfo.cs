@@ -1,0 +1,26 @@
+using Talranor.Common.NHibernate.DataContracts;
+using Talranor.Files.Persistenta.DataContracts;
+using Talranor.Common.DataContracts;
+using Talranor.Common.Criteria;
+using Talranor.Common.Enums;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Miroto.Pm.Api.Grund.DataContracts;
+using Miroto.Pm.Api.Ärende.DataContracts;
+using Miroto.Pm.Api.Ekonomi.DataContracts;
+
+namespace Miroto.Pm.Api.Ärende.DataContracts
+{
+	/// <summary>
+	/// Minimal reference from a case-row actor to its case row.
+	/// </summary>
+	[DataContract(Namespace = Pm.Konstant.WsNamespace)]
+	public class ÄrendeRadAktörEnkelInfo
+	{
+		[DataMember()]
+		public int ÄrendeRadAktörId { get; set; } 
+
+		[DataMember()]
+		public int ÄrendeRadId { get; set; }
+	}
+}

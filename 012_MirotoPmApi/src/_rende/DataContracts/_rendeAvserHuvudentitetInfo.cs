@@ -1,0 +1,13 @@
+namespace Miroto.Pm.Api.Ärende.DataContracts {
+    using System.Runtime.Serialization;
+
+
+    /// <summary>
+    /// Adds no members; gives the case-level main entity its own contract name.
+    /// </summary>
+    [DataContract(Namespace = Ws.Konstanter.WsNamnrymd)]
+    public class ÄrendeAvserHuvudentitetInfo : ÄrendeRadAvserHuvudentitetInfo
+    {
+
+    }
+}

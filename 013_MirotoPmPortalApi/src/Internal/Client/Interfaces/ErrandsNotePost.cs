@@ -1,0 +1,25 @@
+using ServiceStack;
+using System;
+using System.Collections.Generic;
+
+namespace Miroto.Pm.PortalApi.Internal.Client.Interfaces
+{
+    /// <summary>
+    /// notifyParticipants lists who is told about the note. It is null when omitted.
+    /// </summary>
+    [Route("/internal/errands/note", "POST, OPTIONS")]
+    public class ErrandsNotePost : IReturn<ErrandsNotePostResult>
+    {
+        public ErrandsNote note { get; set; }
+        public string errandsItemId { get; set; }
+        public string errandsItemRowsItemId { get; set; }
+        public List<string> notifyParticipants { get; set; }
+        public List<ErrandsNoteFile> files { get; set; }
+        /// <summary>
+        /// row is false when omitted, which selects a note on the work order instead of on a row.
+        /// </summary>
+        public bool row { get; set; }
+        public string eventTypeId { get; set; }
+        public DateTime? eventDate { get; set; }
+    }
+}

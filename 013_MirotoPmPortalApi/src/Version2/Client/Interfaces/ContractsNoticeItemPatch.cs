@@ -1,0 +1,5 @@
+using ServiceStack;
+
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
+{
+}

@@ -1,0 +1,9 @@
+#if SERVER
+using System.ComponentModel.DataAnnotations;
+#endif
+
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
+	public class ErrandsInvoicesItemSupplierPut {
+		public string officialNumber { get; set; }
+	}
+}

@@ -1,0 +1,6 @@
+using ServiceStack;
+
+
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
+{
+}

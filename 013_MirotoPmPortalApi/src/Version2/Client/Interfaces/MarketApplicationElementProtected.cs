@@ -1,0 +1,37 @@
+#define CLIENT
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+#if SERVER
+using System.ComponentModel.DataAnnotations;
+#endif
+
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
+	public class MarketApplicationElementProtected {
+		public const string StorageType = "marketApplicationElement";
+
+		public MarketApplicationElementProtected() {
+			this.views = new Dictionary<string, ViewElementProtected>();
+		}
+
+		public Dictionary<string, ViewElementProtected> views { get; set; }
+
+		public async Task CleanUpAsync() {
+			foreach (var view in this.views.ToList()) {
+				if (view.Value.temporary < DateTime.UtcNow.AddMinutes(-20)) {
+					this.views.Remove(view.Key);
+				} else {
+					await view.Value.CleanUpAsync();
+				}
+			}
+		}
+
+		public bool ViewHasActiveElement(string type) {
+			return this.views != null && this.views.Values
+				.Where(m => m.temporary == null && m.removed == null && type == type)
+				.Any(m => m.elements.Any(e => e.removed == null));
+		}
+	}
+}

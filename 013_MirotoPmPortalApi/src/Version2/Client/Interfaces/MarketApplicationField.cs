@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+#if SERVER
+using System.ComponentModel.DataAnnotations;
+#endif
+
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
+	public class MarketApplicationField {
+		public Dictionary<string, MarketApplicationFieldField> fields { get; set; }
+	}
+}

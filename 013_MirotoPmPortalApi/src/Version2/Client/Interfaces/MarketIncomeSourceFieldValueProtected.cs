@@ -1,0 +1,25 @@
+using Miroto.Common.Errors;
+using Miroto.Pm.PortalApi.Version2.Client.Interfaces;
+
+#if SERVER
+using System.ComponentModel.DataAnnotations;
+#endif
+
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
+	public class MarketIncomeSourceFieldValueProtected : IValue , IValueDataType, IValueFind {
+		public MarketIncomeSourceFieldValueProtected() {
+			this.generic = new MarketGenericValueProtected();
+		}
+
+		public IValue Find(string segment) {
+			if (segment == "g") return generic;
+			return null;
+		}
+
+		public MarketGenericValueProtected generic { get; set; }
+
+		string IValueDataType.GetDataType(IField field) {
+			return MarketIncomeSourceFieldField.DataType.id;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
+{
+
+    /// <summary>
+    /// Identifier and display name of a document format.
+    /// </summary>
+    public class SigningsItemDocumentsItemFormatsItemFormat
+    {
+        public string id { get; set; }
+        public string displayName { get; set; }
+    }
+}
