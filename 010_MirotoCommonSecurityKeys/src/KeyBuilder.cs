@@ -130,7 +130,7 @@ namespace Miroto.Common.Security.Keys
 		{
 			// The key material and its size come from SymmetricCryptoKey for the given type; as
 			// with certificates, notAfter and expires are set so the key never lapses by date.
-			var key = SymmetricCryptoKey.Create(keyType);
+			var key = SymmetricCryptoKey.Create((CryptoKeyType)keyType);
 			return new ProtectionKey(
 					 id: keyId,
 					 purpose: purpose,

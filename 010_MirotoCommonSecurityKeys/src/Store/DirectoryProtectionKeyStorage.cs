@@ -150,7 +150,7 @@ namespace Miroto.Common.Security.Keys.Store
 
             if (Directory.Exists(StoragePath))
             {
-                Talranor.Hosting.Debugging.WriteVerboseLine(() => $"Reading keys in {StoragePath}", obfuscate: false);
+                Talranor.Hosting.Debugging.WriteVerboseLine(() => $"Reading keys in {StoragePath}");
                 // Every file matching the key extension is tried; a file that fails to load is
                 // reported and skipped, so one bad file never hides the other keys. Only the file
                 // named by the argument makes the whole read throw.
@@ -159,7 +159,7 @@ namespace Miroto.Common.Security.Keys.Store
                     try
                     {
                         ProtectionKey key = LoadKeyFile(fileName);
-                        Talranor.Hosting.Debugging.WriteVerboseLine(() => $"- {key.Purpose}, type: {key.Type}, id: {key.Id}, not before: {key.NotBefore}, not after: {key.NotAfter}, revoked after: {key.RevokedAfter}", obfuscate: false);
+                        Talranor.Hosting.Debugging.WriteVerboseLine(() => $"- {key.Purpose}, type: {key.Type}, id: {key.Id}, not before: {key.NotBefore}, not after: {key.NotAfter}, revoked after: {key.RevokedAfter}");
                         // Two files with the same id make Add throw, and the second file is
                         // reported and skipped like any other bad file.
                         keySet.Add(key.Id, key);
@@ -183,7 +183,7 @@ namespace Miroto.Common.Security.Keys.Store
             // after the next watcher-triggered reload.
             Writable = hostEnvironment.GetConfigurationOption("ProtectionKeyStorage.Writable") == "true" || File.Exists(Path.Combine(StoragePath, "writable"));
             this.keySet = keySet;
-            Talranor.Hosting.Debugging.WriteVerboseLine(() => $"-> {keySet.Count} keys, {keySet?.Values.Count(i => i.IsReadyToProtect(DateTime.UtcNow))} is ready to protect ({string.Join(", ", keySet?.Values.Where(i => i.IsReadyToProtect(DateTime.UtcNow)).Select(i => i.Purpose.ToString() + " " + i.Id))})", obfuscate: false);
+            Talranor.Hosting.Debugging.WriteVerboseLine(() => $"-> {keySet.Count} keys, {keySet?.Values.Count(i => i.IsReadyToProtect(DateTime.UtcNow))} is ready to protect ({string.Join(", ", keySet?.Values.Where(i => i.IsReadyToProtect(DateTime.UtcNow)).Select(i => i.Purpose.ToString() + " " + i.Id))})");
 
             Changed?.Invoke();
         }

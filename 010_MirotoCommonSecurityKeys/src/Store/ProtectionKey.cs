@@ -21,17 +21,17 @@ namespace Miroto.Common.Security.Keys.Store
 		private long useCounterProtect;
 		private long useCounterUnprotect;
 
-		public ProtectionKey(string id, ProtectionKeyPurposeId purpose, ProtectionKeyTypeId type, string privateData, DateTime created, DateTime notBefore, DateTime notAfter, DateTime revokedAt, string internalStorageId, int keySize)
+		public ProtectionKey(string id, ProtectionKeyPurposeId purpose, ProtectionKeyTypeId type, string keyData, DateTime created, DateTime notBefore, DateTime notAfter, DateTime expires, string certBase64, int keySize = 0)
 		{
 			this.Id = id ?? throw new ArgumentNullException(nameof(id));
 			this.Purpose = purpose;
 			this.Type = type;
-			this.PrivateData = privateData ?? throw new ArgumentNullException(nameof(privateData));
+			this.PrivateData = keyData ?? throw new ArgumentNullException(nameof(keyData));
 			this.Created = created;
 			this.NotBefore = notBefore;
 			this.NotAfter = notAfter;
-			this.RevokedAfter = revokedAt;
-			this.InternalStorageId = internalStorageId;
+			this.RevokedAfter = expires;
+			this.InternalStorageId = certBase64;
 			this.KeySize = keySize;
 			this.lazySymmetricCryptoKey = new Lazy<SymmetricCryptoKey>(this.BuildSymmetricCryptoKeyContainer);
 		}
@@ -250,7 +250,7 @@ namespace Miroto.Common.Security.Keys.Store
 			try
 			{
 				// The callback routes symmetric key usage into this record's counters.
-				return SymmetricCryptoKey.Load(this.Type, this.PrivateData, args => { this.CountUsage(args); });
+				return SymmetricCryptoKey.Load((CryptoKeyType)this.Type, this.PrivateData, args => { this.CountUsage(args); });
 			}
 			catch (Exception ex)
 			{

@@ -350,9 +350,8 @@ namespace Talranor.Text
             {
                 char ch = number[c];
 
-                // This condition holds for every character, so non-digits are not skipped and add
-                // skewed values to the sum.
-                if ('0' <= ch || ch <= '9')
+                // Only digits count; any other character is skipped.
+                if ('0' <= ch && ch <= '9')
                 {
                     int x = ch - '0';
                     // Doubles digits at even positions from the left; a doubled 7 gives 14, which

@@ -11,7 +11,11 @@ namespace Talranor.Hosting
     Low = 10,
     Medium = 20,
     High = 30,
-    Critical = 40
+    Critical = 40,
+    NuisanceFault = Low,
+    Normal = Medium,
+    ImpactsScopeOfWork = High,
+    FatalError = Critical
   }
 }
 #pragma warning restore 1591

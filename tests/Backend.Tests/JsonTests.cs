@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Miroto.Data;
+using Xunit;
+
+namespace Backend.Tests
+{
+    public class JsonTests
+    {
+        public class Item
+        {
+            public string Name { get; set; }
+            public int Count { get; set; }
+            public List<string> Tags { get; set; }
+        }
+
+        [Fact]
+        public void StringifyLeavesOutDefaultsAndParseReadsItBack()
+        {
+            string json = Json.Stringify(new Item { Name = "a", Tags = new List<string> { "x" } }, indented: false);
+
+            Assert.Equal("{\"name\":\"a\",\"tags\":[\"x\"]}", json);
+            Assert.Equal("a", Json.Parse<Item>(json).Name);
+        }
+
+        [Fact]
+        public void CompressAndExpandRoundTrip()
+        {
+            var item = Json.Expand<Item>(Json.Compress(new Item { Name = "b", Count = 3 }));
+
+            Assert.Equal("b", item.Name);
+            Assert.Equal(3, item.Count);
+        }
+    }
+}
