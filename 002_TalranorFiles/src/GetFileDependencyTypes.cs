@@ -1,4 +1,3 @@
-using Miroto.Data.Json;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -227,7 +227,7 @@ namespace Talranor
 			return Report(exception, source, additionalInfo, FaultPriority.Low);
 		}
 
-		static bool IsProtectedData(string name)
+		internal static bool IsProtectedData(string name)
 		{
 			if (name == null)
 				return false;

@@ -19,7 +19,7 @@ namespace Talranor
     /// <summary>
     /// Initializes a new instance of the <see cref="ApplicationMaintainanceException"/> class.
     /// </summary>
-    public ApplicationMaintainanceException(string applicationName)
+    public ApplicationMaintainanceException(string applicationName = null)
       : base("This application is unavailable due to maintainance. Please try again later.")
     { }
 

@@ -19,7 +19,7 @@ namespace Talranor
     /// <summary>
     /// Initializes a new instance of the <see cref="IncompatibleVersionException"/> class.
     /// </summary>
-    public IncompatibleVersionException(string objectType)
+    public IncompatibleVersionException(string objectType = null)
       : base(GetMessage(objectType))
     { }
 

@@ -38,8 +38,8 @@ namespace Talranor.Caching
       // int overflow.
       this.maxSize = maxSizeMB * 1024L * 1024L; // MB
       this.telemetryTaskFilesClientCleanFileCache = TelemetryBackgroundTask.RegisterTask("FilesClientCleanFileCache",
-        timeframeMinSeconds: 300, timeframeMaxSeconds: 900,
-        timeframeWhenErrorSeconds: 10 * 60);
+        minDurationBetweenExecutionsSeconds: 300, maxDurationBetweenExecutionsSeconds: 900,
+        maxExecutionTimeSeconds: 10 * 60);
 
       InitializeFolder();
       StartCollector();

@@ -1,4 +1,3 @@
-using Talranor.Diagnostic;
 using System;
 using System.Threading;
 using System.Collections;
@@ -886,7 +885,7 @@ namespace Talranor.Data
             if (context == null)
             {
                 tran = null;
-                conn = ConnectionFactory.Open(connectionString, wrapForPooling: true);
+                conn = ConnectionFactory.Open(connectionString, appendUserInfo: true);
                 closeConnection = true;
             }
             else
@@ -917,7 +916,7 @@ namespace Talranor.Data
             if (context == null)
             {
                 tran = null;
-                conn = await ConnectionFactory.OpenAsync(cancellation, connectionString, wrapForPooling: true, concurrencyLimiter: null).ConfigureAwait(continueOnCapturedContext: false);
+                conn = await ConnectionFactory.OpenAsync(cancellation, connectionString, appendUserInfo: true, changeSetInfo: null).ConfigureAwait(continueOnCapturedContext: false);
                 closeConnection = true;
             }
             else

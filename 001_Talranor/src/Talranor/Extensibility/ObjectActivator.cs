@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Threading;
 using Talranor.Collections;
 using Talranor.Hosting;
-using Talranor.IO;
 using Talranor.Threading;
 using Miroto.Extensibility;
 using Miroto.IO;

@@ -4,7 +4,6 @@ using System.Security.AccessControl;
 using Miroto.IO;
 using Talranor.Configuration;
 using Talranor.Security;
-using Talranor.Serialization;
 using Miroto;
 
 namespace Talranor.Hosting

@@ -2,16 +2,10 @@ using System;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.Xml;
-using Talranor.Serialization;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using Talranor.Security;
-using Talranor.Security.Cryptography;
-using Miroto.Encoding;
-using Talranor.Services.ServiceDirectory.ServiceModel;
-using Miroto.ServiceModel;
 using Miroto;
-using Miroto.Data.Json;
 using Miroto.IO;
 
 namespace Talranor.Hosting

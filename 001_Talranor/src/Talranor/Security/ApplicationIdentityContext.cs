@@ -15,7 +15,6 @@ using Talranor.Services.Network;
 using Miroto.Common.Diagnostics;
 using Miroto.Common.Errors;
 using Miroto.Common.Security.Authorization;
-using Miroto.Data.Json;
 using Trace = System.Diagnostics.Trace;
 
 namespace Talranor.Security

@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using Talranor.Caching;
 using Talranor.Diagnostics;
-using Talranor.Diagnostics.Logging;
 using Talranor.Text;
 
 #pragma warning disable 1591 // CS1591 Missing XML comment for publicly visible type or member

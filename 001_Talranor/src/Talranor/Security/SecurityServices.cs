@@ -71,7 +71,7 @@ namespace Talranor.Security
 			{
 				// If the binding already exists, the change event fires at once; otherwise it
 				// fires when the provider raises SecurityBindingAvailable.
-				if (securityProvider.GetSecurityBinding(returnIfMissing: false, returnIncompleteSecurityBinding: false) == null)
+				if (securityProvider.GetSecurityBinding(throwIfMissing: false, returnIncompleteSecurityBinding: false) == null)
 				{
 					securityProvider.SecurityBindingAvailable += SecurityProvider_SecurityBindingAvailable;
 				}
@@ -360,7 +360,7 @@ namespace Talranor.Security
 		public static CreateRunAsLoginKey CreateRunAsLoginKey(string runAsLoginName, string? runAsFederationMemberGuid = null)
 		{
 			var provider = GetProvider(true);
-			return provider.CreateRunAsLoginKey(runAsFederationMemberGuid: runAsFederationMemberGuid, runAsLoginName: runAsLoginName, runAsValidFrom: null, runAsValidTo: null);
+			return provider.CreateRunAsLoginKey(runAsFederationMemberGuid: runAsFederationMemberGuid, runAsLoginName: runAsLoginName, loginParameters: null, networkLogInfo: null);
 		}
 
 		/// <summary>
@@ -372,7 +372,7 @@ namespace Talranor.Security
 		public static bool HasPermissionToCreateRunAsLoginKey(string runAsLoginName, string? runAsFederationMemberGuid = null)
 		{
 			var provider = GetProvider(true);
-			return provider.HasPermissionToCreateRunAsLoginKey(runAsFederationMemberGuid: runAsFederationMemberGuid, runAsLoginName: runAsLoginName, runAsValidFrom: null, runAsValidTo: null);
+			return provider.HasPermissionToCreateRunAsLoginKey(runAsFederationMemberGuid: runAsFederationMemberGuid, runAsLoginName: runAsLoginName, loginParameters: null, networkLogInfo: null);
 		}
 
 		public static LoginTicket? ProcessAuthorizationHeader(ProcessAuthorizationHeaderArgs args) {

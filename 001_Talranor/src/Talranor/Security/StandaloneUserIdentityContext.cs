@@ -94,7 +94,7 @@ namespace Talranor.Security
             var channelFactory = new ChannelFactory<ISecurityTokenService>(wsBinding, securityBinding.SecurityTokenServiceEndpointAddress);
             var channel = channelFactory.CreateChannel();
 
-            var serviceClient = new ServiceClient<ISecurityTokenService>(channel);
+            var serviceClient = new ServiceClient<ISecurityTokenService>(channel, securityBinding.SecurityTokenServiceAddress, this);
             return serviceClient;
         }
 

@@ -1,7 +1,4 @@
 using System;
-using Talranor.Reflection;
-using Talranor.Resources;
-using Talranor.Communication;
 using Talranor.Transactions;
 using Talranor.Threading;
 using System.Runtime.Serialization;

@@ -13,7 +13,6 @@ using Talranor.Diagnostics;
 using Talranor.Hosting;
 using Talranor.Threading;
 using Talranor.Transactions;
-using Miroto.Data.Json;
 
 namespace Talranor.Sessions
 {
@@ -612,7 +611,7 @@ namespace Talranor.Sessions
 		/// <param name="isThreadContext">Indicates whether this is the current thread's SessionContext or a custom context.</param>
 		/// <param name="outerThreadContext">The thread context that is replaced by this thread context, or null</param>
 		/// <param name="changeActionId">The DAL action id for subsequent audit calls.</param>
-		internal SessionContext(bool transacted, IsolationLevel? isolationLevel, int maximumLifetimeSeconds, bool isThreadContext, SessionContext outerThreadContext, int? changeActionId)
+		internal SessionContext(bool transacted, IsolationLevel? isolationLevel = null, int maximumLifetimeSeconds = 0, bool isThreadContext = false, SessionContext outerThreadContext = null, int? changeActionId = null)
 		{
 			this.isThreadContext = isThreadContext;
 

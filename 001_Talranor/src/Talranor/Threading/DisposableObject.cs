@@ -34,7 +34,7 @@ namespace Talranor.Threading
                 // (disposedAt - created) is in ticks; dividing by 10,000,000 gives whole seconds,
                 // e.g. 300,000,000 ticks is 30 seconds.
                 if (disposedByGarbageCollector)
-                    throw new Exceptions.ObjectTimeOutException("Timeout: The use of the current " + name + " object has timed out and the object has been automatically disposed by a garbage collector after " + ((disposedAt - created) / 10000000L).ToString() + " seconds.",null);
+                    throw new ObjectTimeOutException("Timeout: The use of the current " + name + " object has timed out and the object has been automatically disposed by a garbage collector after " + ((disposedAt - created) / 10000000L).ToString() + " seconds.",null);
                 else
                     throw new ObjectDisposedException("Object " + name + " has been disposed.");
             }
@@ -55,7 +55,7 @@ namespace Talranor.Threading
             if (disposed)
             {
                 if (disposedByGarbageCollector)
-                    throw new Exceptions.ObjectTimeOutException("Timeout: The use of the current " + name + " object has timed out and the object has been automatically disposed by a garbage collector after " + ((disposedAt - created) / 10000000L).ToString() + " seconds.", null);
+                    throw new ObjectTimeOutException("Timeout: The use of the current " + name + " object has timed out and the object has been automatically disposed by a garbage collector after " + ((disposedAt - created) / 10000000L).ToString() + " seconds.", null);
                 else
                     throw new ObjectDisposedException(null, "Object " + name + " has been disposed.");
             }

@@ -14,5 +14,17 @@ namespace Talranor.Hosting
 
         [XmlEnum]
         Apps,
+
+        [XmlEnum]
+        InHouse,
+
+        [XmlEnum]
+        ConfigurationService,
+
+        [XmlEnum]
+        AppsHosting,
+
+        [XmlEnum]
+        Development,
     }
 }

@@ -10,10 +10,8 @@ using Miroto.Data.LogSet;
 using Miroto.Diagnostics.Telemetry.Config;
 using Miroto.IO;
 using ApplicationException = System.ApplicationException;
-using ConfigurationException = Miroto.Common.Errors.ConfigurationException;
 using Environment = System.Environment;
 using Talranor;
-using Talranor.Gossip;
 using Talranor.Hosting;
 
 namespace Miroto.Diagnostics.Telemetry

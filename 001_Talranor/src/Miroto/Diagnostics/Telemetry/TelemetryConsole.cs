@@ -3,7 +3,6 @@ using Miroto.Diagnostics.Telemetry.Config;
 using Talranor;
 using Talranor.Actions;
 using Talranor.Hosting;
-using Talranor.Logging;
 
 namespace Miroto.Diagnostics.Telemetry
 {

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Caching;
 using Talranor;
 using Talranor.Diagnostics;
-using Talranor.Hosting.Configuration;
 using Talranor.Security;
 using Miroto.Common.Api.ErrorHandling;
 using Miroto.Data;

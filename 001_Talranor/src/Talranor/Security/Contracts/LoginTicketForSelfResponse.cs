@@ -1,6 +1,5 @@
 using Talranor;
 using Talranor.Security;
-using Talranor.Security.Licensing;
 using Talranor.Security.Providers;
 using System.Runtime.Serialization;
 using System.ServiceModel;

@@ -11,7 +11,6 @@ using Talranor.Data;
 using Talranor.Diagnostics.Contract;
 using Talranor.Hosting;
 using Talranor.Messaging;
-using Talranor.Messaging.Presentation.Cache;
 using Talranor.Security;
 using Talranor.Security.Providers;
 using Talranor.Services.ServiceDirectory;
@@ -19,6 +18,7 @@ using Talranor.Text;
 using Miroto.Configuration;
 using Miroto.Data;
 using Miroto.Diagnostics.Telemetry;
+using Deployment = Talranor.Hosting.Deployment;
 
 
 
@@ -381,10 +381,9 @@ namespace Talranor.Services.Actions
             result.WriteLine("  Processsors:                 " + Environment.ProcessorCount.ToString());
 
             // security
-            var provider = SecurityServices.GetProvider(suppressExceptions: false);
-            // forceReload makes the report reflect the current binding rather than a cached one.
-            // With suppressExceptions false, lookup failures propagate to the console.
-            var securityBinding = SecurityServices.GetSecurityBinding(suppressExceptions: false, forceReload: true);
+            var provider = SecurityServices.GetProvider(throwIfNotEnabled: true);
+            // Lookup failures propagate to the console.
+            var securityBinding = SecurityServices.GetSecurityBinding(throwIfMissing: true, returnIncompleteSecurityBinding: false);
             var securityConfigStatus = provider?.GetApplicationConfigStatus();
             // The whole security section is skipped when no binding exists.
             if (securityBinding != null)
@@ -408,9 +407,9 @@ namespace Talranor.Services.Actions
                 result.WriteLine("  Security token service:      " + securityBinding.SecurityTokenServiceAddress?.ToString());
                 result.WriteLine("  Own service cert thumbprint  " + securityBinding.ApplicationServiceCertificate?.Thumbprint);
                 result.WriteLine("  Own client cert thumbprint   " + securityBinding.ApplicationClientCertificate?.Thumbprint);
-                // The provider is fetched again here. It may throw, because exceptions are not
-                // suppressed.
-                var installUrl = SecurityServices.GetProvider(suppressExceptions: false)?.GetInstallRedirectAddress();
+                // The provider is fetched again here. It may throw, because throwIfNotEnabled is
+                // set.
+                var installUrl = SecurityServices.GetProvider(throwIfNotEnabled: true)?.GetInstallRedirectAddress();
                 if (installUrl != null)
                 {
                     result.WriteLine("");
@@ -502,7 +501,7 @@ namespace Talranor.Services.Actions
         private static void Get_SecurityAppConfig(ConsoleResult result, string cmd, Object[] args)
         {
             // Exceptions are suppressed here.
-            var provider = SecurityServices.GetProvider(suppressExceptions: true);
+            var provider = SecurityServices.GetProvider(throwIfNotEnabled: false);
             // Unlike Test_SecurityBinding, this action does not return after the registration
             // message, so the inspection is still written.
             if (!SecurityServices.SecurityBindingIsAvailable)
@@ -510,7 +509,7 @@ namespace Talranor.Services.Actions
                 result.WriteErrorLine("Application instance has not been registered.");
                 result.WriteErrorLine("Please approve at: " + provider.GetInstallRedirectAddress());
             }
-            result.WriteLine(provider.GetAppConfigInspection(itemsPerRow: 10_000));
+            result.WriteLine(provider.GetAppConfigInspection(millisecondsTimeout: 10_000));
         }
 
 
@@ -521,7 +520,7 @@ namespace Talranor.Services.Actions
         [ConsoleAction(description: "Test security binding, e g the connection to Login")]
         private static void Test_SecurityBinding(ConsoleResult result, string cmd, Object[] args)
         {
-            var provider = SecurityServices.GetProvider(suppressExceptions: true);
+            var provider = SecurityServices.GetProvider(throwIfNotEnabled: false);
             if (!SecurityServices.SecurityBindingIsAvailable)
             {
                 result.WriteErrorLine("Application instance has not been registered.");
@@ -540,7 +539,7 @@ namespace Talranor.Services.Actions
                 result.WriteLine();
                 result.WriteLine("Testing security binding");
                 // binding address info
-                var configVersion = provider.GetSecurityBinding(allowWait: true, forceReload: true);
+                var configVersion = provider.GetSecurityBinding(throwIfMissing: true, returnIncompleteSecurityBinding: false);
                 result.WriteLine("Security service: " + configVersion?.SecurityTokenServiceAddress);
                 result.WriteLine("Directory service: " + configVersion?.DirectoryServiceAddress);
                 result.WriteLine();

@@ -6,7 +6,6 @@ using Miroto.Common.Security.Keys;
 using Miroto.Common.Security.Keys.DataProtection;
 using Miroto.Common.Security.Keys.Store;
 using Miroto.Common.Security.Keys.Transport;
-using Miroto.Common.Security.Cryptography;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,7 +57,7 @@ namespace Talranor.Services.Actionss
             // The lookup does not throw when no provider exists and waits at most one second. If
             // no config is available, the issuer sections are skipped and the active-key summary
             // is still printed.
-            appConfig = SecurityServices.GetProvider(throwIfNotExists: false)?.TryGetAppConfig(timeoutMilliseconds: 1000);
+            appConfig = SecurityServices.GetProvider(throwIfNotEnabled: false)?.TryGetAppConfig(maxWaitMilliseconds: 1000);
             if(appConfig != null)
             {
                 // Null and empty key lists are treated the same, so no heading is printed without
@@ -100,12 +99,12 @@ namespace Talranor.Services.Actionss
             // Either activated service may be null. Each missing key then prints as "(none)"
             // instead of throwing.
             var makerCert = transportKeys?.GetCurrentKey();
-            var dataCert = dataKeys?.GetCurrentProtectKeySymmetric(throwIfMissing: false);
+            var dataCert = dataKeys?.GetCurrentProtectKeySymmetric(required: false);
             var authCert = keyStorage.GetCurrentCertificateKey(
-                ProtectionKeyPurposeId.ApplicationConfigIssuerAuthority);
+                ProtectionKeyPurposeId.Auth, autoCreate: false);
 
-            var makerCertificate = makerCert?.GetCertificate(new ProtectionKeyUsageArgs(ProtectionKeyUsageType.CertificateEncrypt));
-            var authCertificate = authCert?.GetCertificate(new ProtectionKeyUsageArgs(ProtectionKeyUsageType.CertificateEncrypt));
+            var makerCertificate = makerCert?.GetCertificate(new ProtectionKeyUsageArgs(ProtectionKeyUsageType.None));
+            var authCertificate = authCert?.GetCertificate(new ProtectionKeyUsageArgs(ProtectionKeyUsageType.None));
 
             result.WriteLine(null);
             result.WriteLine("Active Keys:");
@@ -139,7 +138,7 @@ namespace Talranor.Services.Actionss
 
             // Both times are in UTC, so the reported not-before is UTC and is not converted to
             // local time.
-            var key = keyStorage.AddSymmetricKey(ProtectionKeyPurposeId.ApplicationConfiguration, now, now.AddMinutes(notBeforeMinutes));
+            var key = keyStorage.AddSymmetricKey(ProtectionKeyPurposeId.Data, now, now.AddMinutes(notBeforeMinutes));
 
             result.WriteLine($"--> Key {key.Id} created, not before: {key.NotBefore} (UTC)");
         }
@@ -158,7 +157,7 @@ namespace Talranor.Services.Actionss
 
             var now = DateTime.UtcNow;
 
-            var key = keyStorage.AddCertificateKey(ProtectionKeyPurposeId.NetworkTransport, now, now.AddMinutes(notBeforeMinutes));
+            var key = keyStorage.AddCertificateKey(ProtectionKeyPurposeId.Transport, now, now.AddMinutes(notBeforeMinutes));
 
             result.WriteLine($"--> Key {key.Id} created, not before: {key.NotBefore} (UTC)");
         }

@@ -8,9 +8,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Security;
 using System.Text.Json.Serialization;
 using Talranor.Collections;
-using Talranor.Json;
-using Talranor.Serialization;
-using Talranor.Utilities;
 
 namespace Talranor.Services.Bindings {
   /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Talranor.Security.Providers;
-using Talranor.Services.Configuration;
 using Talranor.Services.Network;
 using Talranor.Services.Bindings;
 

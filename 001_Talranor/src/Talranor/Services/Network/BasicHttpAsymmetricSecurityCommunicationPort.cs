@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel.Channels;
 using Talranor.Security.Providers;
-using Talranor.Services.Configuration;
 using Talranor.Services.Network;
 using Talranor.Services.Bindings;
 

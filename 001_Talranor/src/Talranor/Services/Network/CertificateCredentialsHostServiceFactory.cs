@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Security;
 using Talranor.Security;
-using Talranor.Security.Cryptography;
 
 namespace Talranor.Services.Network;
 
@@ -13,9 +12,9 @@ public class CertificateCredentialsHostServiceFactory : ServiceHostFactory
   {
     ServiceHostBase host = base.CreateServiceHost(constructorString, baseAddresses);
 
-    Talranor.Security.Providers.ISecurityProvider provider = SecurityServices.GetProvider(configuredOnly: true);
+    Talranor.Security.Providers.ISecurityProvider provider = SecurityServices.GetProvider(throwIfNotEnabled: true);
     ISecurityBinding securityBinding = SecurityServices.GetSecurityBinding(
-      configuredOnly: true, throwIfNoServiceCertificate: false);
+      throwIfMissing: true, returnIncompleteSecurityBinding: false);
 
     Cryptography.CheckServiceCertificate(securityBinding.ApplicationServiceCertificate);
 

@@ -7,9 +7,7 @@ using System.ServiceModel.Security;
 using Talranor.Diagnostics;
 using Talranor.Hosting;
 using Talranor.Security.Providers;
-using Talranor.Services.Configuration;
 using Talranor.Services.Network;
-using Talranor.Services.Protocols.WebApi.NETCORE2._1;
 using Talranor.Web;
 
 namespace Talranor.Services.Network;

@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Talranor.Activities;
 using Talranor.Collections;
 using Talranor.Configuration;
 using Talranor.Hosting;

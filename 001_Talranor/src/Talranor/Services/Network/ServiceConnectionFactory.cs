@@ -5,7 +5,6 @@ using Talranor.Caching;
 using Talranor.Diagnostics;
 using Talranor.Hosting;
 using Talranor.Security;
-using Talranor.Security.Identity;
 using Talranor.Security.Providers;
 using Talranor.Services;
 using Talranor.Services.Bindings;
@@ -22,7 +21,7 @@ public static class ServiceConnectionFactory
     ServiceConnectionFactory.webApiClientFactories.Add(typeof(TContract), (server, options, port, identity) => factory(server, options, port, identity));
   }
 
-  public static ServiceClient<TContract> Connect<TContract>(ServiceAddressInfo serviceAddressInfo, bool throwIfNotSupported, StandardServiceBindingOptions options, ServicePortInfo port = null)
+  public static ServiceClient<TContract> Connect<TContract>(ServiceAddressInfo serviceAddressInfo, bool throwIfNotSupported = true, StandardServiceBindingOptions options = null, ServicePortInfo port = null)
   {
     if (serviceAddressInfo == null)
       throw new ArgumentNullException(nameof (serviceAddressInfo));

@@ -4,7 +4,6 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Security;
 using Talranor.Security;
-using Talranor.Security.Cryptography;
 using Talranor.Security.Providers;
 using Talranor.Services.Bindings;
 using Talranor.Web;

@@ -432,7 +432,7 @@ namespace Talranor.Services.ServiceDirectory
 
      // Publishing always runs under the application identity, not the identity of whatever thread
      // triggered it.
-     using(IdentityScope.BeginOnCurrentThread(SecurityServices.ApplicationIdentityContext, fixFlowIfNeeded: false)) {
+     using(IdentityScope.BeginOnCurrentThread(SecurityServices.ApplicationIdentityContext, setThreadPrincipal: false)) {
       using(ServiceClient<IDirectoryService> service = IdentityScope.CurrentIdentityContext.ConnectDirectoryService()) {
        directoryServiceAddress = service.ServiceAddress;
        service.Channel.PublishApplicationInstance(instanceMetaData);
@@ -460,7 +460,7 @@ namespace Talranor.Services.ServiceDirectory
    if (instanceMetaData.ServicePorts != null && instanceMetaData.ServicePorts.Length > MaxNumberOfPorts) {
     throw new InvalidOperationException("Application definition contains too many service ports (instanceMetaData.ServicePorts.Length > " + MaxNumberOfPorts + ")");
    }
-   using (IdentityScope.BeginOnCurrentThread(SecurityServices.ApplicationIdentityContext, fixFlowIfNeeded: false))
+   using (IdentityScope.BeginOnCurrentThread(SecurityServices.ApplicationIdentityContext, setThreadPrincipal: false))
    using (ServiceClient<IDirectoryService> service = IdentityScope.CurrentIdentityContext.ConnectDirectoryService()) {
     {
      directoryServiceAddress = service.ServiceAddress;
@@ -485,7 +485,7 @@ namespace Talranor.Services.ServiceDirectory
    }
    // IsAvailable is always sent as true and LoginGuid as null.
    return new ApplicationInstanceMetaInfo(
-    securityInfo.FederationGuid, HostEnvironment.ApplicationInstanceId, null, new MachineInfo(null, HostEnvironment.MachineName), new ApplicationInfo(null, HostEnvironment.ApplicationName, HostEnvironment.ApplicationDisplayName), maintainanceMode, true, ports, servicePortsComplete);
+    securityInfo.FederationGuid, HostEnvironment.ApplicationInstanceId, null, new MachineInfo(null, HostEnvironment.MachineName, HostEnvironment.MachineName), new ApplicationInfo(null, HostEnvironment.ApplicationName, HostEnvironment.ApplicationDisplayName), maintainanceMode, true, ports, servicePortsComplete);
   }
  }
 }

@@ -15,5 +15,11 @@ namespace Miroto.Common.Errors
     public const string ServiceUnavailable = "https://apps.contoso.example/errors/unavailable";
     public const string Http = "https://apps.contoso.example/errors/http";
     public const string Unknown = "https://apps.contoso.example/errors/unknown";
+
+    // The names ErrorTranslatorService reads these types by.
+    public const string User = HumanError;
+    public const string Internal = InternalServerError;
+    public const string Machine = MachineError;
+    public const string Unavailable = ServiceUnavailable;
   }
 }

@@ -6,7 +6,7 @@ using System.ServiceModel;
 using System.Security;
 using Talranor;
 using Miroto.Common.Errors;
-using Miroto.Data.Json;
+using ErrorType = Miroto.Common.Errors.ApiErrorType;
 
 // ReSharper disable once CheckNamespace
 namespace Miroto.Common.Api.ErrorHandling

@@ -1,0 +1,9 @@
+using System;
+
+namespace Talranor.Globalization
+{
+	[Serializable]
+	public class LanguageInfo
+	{
+	}
+}
