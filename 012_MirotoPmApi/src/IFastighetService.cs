@@ -1,0 +1,9 @@
+namespace Miroto.Pm.Api
+{
+    /// <summary>
+    /// Gemensam bas för fastighetstjänsternas kontrakt.
+    /// </summary>
+    public interface IFastighetService
+    {
+    }
+}
