@@ -1002,7 +1002,7 @@ namespace Miroto.Pm.Api.Ärende.ServiceContracts
     [FaultContract(typeof(OgiltigApiNyckelFault))]
     [FaultContract(typeof(OgiltigInloggningssessionFault))]
     [FaultContract(typeof(ÅtkomstNekadFault))]
-    SparaÄrendeArgTidpunkt[] SkapaÄrendeRadArgTidpunkt(ÄrendeRadInfo radInfo, int ärendeKlassId, System.Collections.Generic.List<Tuple<string, DateTime?>> tidpunktVärden);
+    SparaÄrendeRadArgTidpunkt[] SkapaÄrendeRadArgTidpunkt(ÄrendeRadInfo radInfo, int ärendeKlassId, System.Collections.Generic.List<Tuple<string, DateTime?>> tidpunktVärden);
 
     #endregion
 
