@@ -10,8 +10,7 @@ namespace Miroto.Pm.Api.Avtal.DataContracts
     /// <summary>
     /// All members are always emitted. A null address info is sent explicitly.
     /// </summary>
-    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
-    public class AvtalVersionObjektInfo
+    public partial class AvtalVersionObjektInfo
     {
         [DataMember]
         public long Id { get; set; }

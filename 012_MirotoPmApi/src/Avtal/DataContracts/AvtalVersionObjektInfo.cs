@@ -8,7 +8,7 @@ namespace Miroto.Pm.Api.Avtal.DataContracts
     /// Nod has no DataMember attribute, so the DataContractSerializer does not write it.
     /// </summary>
     [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
-    public class AvtalVersionObjektInfo
+    public partial class AvtalVersionObjektInfo
     {
         /// <summary>
         /// Den noden som är kopplad till avtalet.

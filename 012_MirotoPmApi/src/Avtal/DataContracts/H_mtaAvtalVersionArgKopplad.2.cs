@@ -5,8 +5,7 @@ namespace Miroto.Pm.Api.Avtal.DataContracts
     using Miroto.Pm.Api.Core;
 
     /// <summary>HämtaAvtalVersionArgKopplad</summary>
-    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
-    public class HämtaAvtalVersionArgKopplad
+    public partial class HämtaAvtalVersionArgKopplad
     {
         /// <summary>FrånDebitering</summary>
         [DataMember]

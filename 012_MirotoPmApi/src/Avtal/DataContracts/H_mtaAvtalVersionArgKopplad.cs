@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace Miroto.Pm.Api.Avtal.DataContracts
 {
     [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
-    public class HämtaAvtalVersionArgKopplad
+    public partial class HämtaAvtalVersionArgKopplad
     {
         /// <summary>
         /// The id and number arrays can be sent together, and either one can be null.
