@@ -124,7 +124,7 @@ namespace Miroto.Pm.Api.Avtal.DataContracts
         /// Signeringen ska används för uppsägningen.
         /// </summary>
         [DataMember]
-        public Signering Signering { get; set; }
+        public Core.DataContracts.Modell.Signering Signering { get; set; }
 
         /// <summary>
         /// Anger huruvida uppsägningen styrs från huvudavtalet

@@ -67,6 +67,6 @@ namespace Miroto.Pm.Api.Avtal.DataContracts
         /// Avtalsversionens signering.
         /// </summary>
         [DataMember(EmitDefaultValue = false)]
-        public Signering Signering { get; set; }
+        public Core.DataContracts.Modell.Signering Signering { get; set; }
     }
 }

@@ -31,7 +31,7 @@ public interface IFastighetEntitetService : IFastighetService
    [FaultContract(typeof(OgiltigApiNyckelFault))]
    [FaultContract(typeof(OgiltigInloggningssessionFault))]
    [FaultContract(typeof(ÅtkomstNekadFault))]
-   EntitetNoteringTypInfo[] HämtaEntitetNoteringTyper(string EntitetnoteringGruppSystemName);
+   Entitet.DataContracts.EntitetNoteringTypInfo[] HämtaEntitetNoteringTyper(string EntitetnoteringGruppSystemName);
 
 
    /// <summary>
@@ -115,7 +115,7 @@ public interface IFastighetEntitetService : IFastighetService
    [FaultContract(typeof(OgiltigApiNyckelFault))]
    [FaultContract(typeof(OgiltigInloggningssessionFault))]
    [FaultContract(typeof(ÅtkomstNekadFault))]
-   EntitetNoteringTypInfo HämtaEntitetnoteringTypBySystemName(string entitetNoteringTypSystemName);
+   Entitet.DataContracts.EntitetNoteringTypInfo HämtaEntitetnoteringTypBySystemName(string entitetNoteringTypSystemName);
 
    /// <summary>
    /// The acting actor id is passed explicitly instead of being taken from the session, so callers

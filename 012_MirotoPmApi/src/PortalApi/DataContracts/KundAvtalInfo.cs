@@ -108,7 +108,7 @@ namespace Miroto.Pm.Api.PortalApi.DataContracts
         [DataMember(EmitDefaultValue = false)]
         public SigneringMall SigneringMall { get; set; }
         [DataMember(EmitDefaultValue = false)]
-        public Signering Signering { get; set; }
+        public Core.DataContracts.Modell.Signering Signering { get; set; }
         /// <summary>
         /// Only written when set; an id of 0 would still be sent because the type is nullable.
         /// </summary>
