@@ -5,12 +5,12 @@ using Talranor.Files;
 using Miroto.Pm.PortalApi.Client.Interfaces;
 using System.Runtime.Serialization;
 using NodStruktur = Miroto.Pm.Api.NodStruktur.DataContracts;
-using Grund = Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Common;
 using Miroto.Common.Errors;
 
 namespace Miroto.Pm.Api.Aktör.DataContracts
 {
+  using Grund = Miroto.Pm.Api.Grund.DataContracts;
   /// <summary>
   /// Aktör
   /// </summary>
