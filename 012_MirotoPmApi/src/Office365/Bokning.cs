@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.Serialization;
-using Talranor.Common.WcfExtensions.ServiceResult;
 using System.ServiceModel;
-using Talranor.Common.Extension;
 using Miroto.Common.Errors;
 using Miroto.Pm.Api.Ändring.DataContracts;
 using Miroto.Pm.Api.Ärende.DataContracts;
-using Miroto.Common.Errors.ErrorCodes;
 
 namespace Miroto.Pm.Api.Office365;
 

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using Miroto.Pm.Api.Kund.DataContracts;
 using System.ServiceModel;
-using Miroto.Pm.Api.Avtal.Services;
 
 
 

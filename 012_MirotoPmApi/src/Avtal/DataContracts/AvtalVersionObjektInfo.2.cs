@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 namespace Miroto.Pm.Api.Avtal.DataContracts
 {
     using Miroto.Pm.Api.Core;
-    using Miroto.Pm.Api.Fastighet.DataContracts;
     using Miroto.Pm.Api.Grund.DataContracts;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Core.Services;
 
 namespace Miroto.Pm.Api.Avtal.DataContracts
 {

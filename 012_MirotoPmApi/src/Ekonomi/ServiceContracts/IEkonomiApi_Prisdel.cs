@@ -1,4 +1,3 @@
-using Talranor.Common.WcfExtensions.ServiceResult;
 using Miroto.Common.Errors;
 using Miroto.Pm.Api.Core.DataContracts.Modell;
 using System.Runtime.Serialization;

@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Dokument.DataContracts;
 using System;
 using System.Runtime.Serialization;
 

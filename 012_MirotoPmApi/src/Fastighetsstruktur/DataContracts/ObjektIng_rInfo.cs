@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Juridik.DataContracts;
 using System;
 using System.Runtime.Serialization;
 

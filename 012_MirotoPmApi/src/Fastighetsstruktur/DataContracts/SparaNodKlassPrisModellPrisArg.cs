@@ -1,11 +1,6 @@
-using Miroto.Pm.Api.Adressering.DataContracts;
 using Miroto.Pm.Api.Aktör.DataContracts;
 using Miroto.Pm.Api.Ekonomi.DataContracts;
-using Miroto.Pm.Api.Fastighet.ServiceContracts;
-using Miroto.Pm.Api.Juridik.DataContracts;
-using Miroto.Pm.Api.Kalender.DataContracts;
 using Miroto.Pm.Api.NodStruktur.DataContracts;
-using Miroto.Pm.Api.Ritning.DataContracts;
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;

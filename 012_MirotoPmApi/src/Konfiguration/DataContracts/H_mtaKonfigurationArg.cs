@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Talranor.Common.WcfExtensions.ServiceResult;
 using Newtonsoft.Json;
 using Miroto.Common.Errors;
 using Miroto.Pm.Api.NodStruktur.DataContracts;

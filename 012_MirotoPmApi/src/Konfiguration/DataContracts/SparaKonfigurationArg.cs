@@ -1,4 +1,3 @@
-using Talranor.Common.WcfExtensions.ServiceResult;
 using Miroto.Common.Errors;
 using Miroto.Pm.Api.NodStruktur.DataContracts;
 using Miroto.Pm.Api.Ärende.DataContracts;

@@ -1,4 +1,3 @@
-using Miroto.Api.Utilities;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 

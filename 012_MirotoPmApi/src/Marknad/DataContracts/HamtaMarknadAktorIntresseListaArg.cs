@@ -1,4 +1,3 @@
-using Miroto.Api.Utilities;
 using System.Runtime.Serialization;
 
 namespace Miroto.Pm.Api.Marknad.DataContracts

@@ -1,4 +1,3 @@
-using Miroto.Api.Utilities;
 using System.Collections.Generic;
 
 namespace Miroto.Pm.Api.Marknad.DataContracts

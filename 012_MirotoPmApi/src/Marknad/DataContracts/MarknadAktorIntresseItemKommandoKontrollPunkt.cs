@@ -1,4 +1,3 @@
-using Miroto.Api.Utilities;
 
 namespace Miroto.Pm.Api.Marknad.DataContracts
 {

@@ -1,4 +1,3 @@
-using Miroto.Api.Utilities;
 using System;
 using System.Runtime.Serialization;
 

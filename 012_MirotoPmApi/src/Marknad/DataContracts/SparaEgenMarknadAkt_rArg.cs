@@ -1,6 +1,3 @@
-using Miroto.Api.Utilities;
-using Miroto.Api.Utilities.Utilities;
-using OptimaJet.Extensions;
 using System.Collections.Generic;
 
 namespace Miroto.Pm.Api.Marknad.DataContracts

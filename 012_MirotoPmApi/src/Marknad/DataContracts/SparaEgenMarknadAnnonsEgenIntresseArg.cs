@@ -1,6 +1,3 @@
-using Miroto.Api.Utilities;
-using Miroto.Api.Utilities.Utilities;
-using OptimaJet.Extensions;
 using System.Runtime.Serialization;
 
 namespace Miroto.Pm.Api.Marknad.DataContracts

@@ -1,6 +1,3 @@
-using Miroto.Api.Utilities;
-using Miroto.Api.Utilities.Utilities;
-using OptimaJet.Extensions;
 using System.Runtime.Serialization;
 
 using Miroto.Pm.PortalApi.Version2.Client.Interfaces;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Aktivitet.DataContracts;
 
 
 namespace Miroto.Pm.Api.NodStruktur.DataContracts

@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Fastighet.DataContracts;
 using Miroto.Pm.Api.Kund.DataContracts;
 
 namespace Miroto.Pm.Api.NodStruktur.DataContracts

@@ -1,4 +1,3 @@
-using Miroto.Common.Errors.DataContracts;
 using System.Runtime.Serialization;
 
 

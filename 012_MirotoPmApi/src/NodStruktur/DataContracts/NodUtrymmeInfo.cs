@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.NodStruktur.Proxies;
 
 namespace Miroto.Pm.Api.NodStruktur.DataContracts
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.NodStruktur.Proxies;
 
 namespace Miroto.Pm.Api.NodStruktur.DataContracts
 {

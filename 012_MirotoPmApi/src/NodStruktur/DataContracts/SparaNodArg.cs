@@ -1,7 +1,3 @@
-using Miroto.Pm.Api.Fastighet.DataContracts;
-using Miroto.Pm.Api.NodStruktur.Proxies;
-using Miroto.Pm.Api.Finans.DataContracts;
-using Miroto.Pm.Api.Folk.DataContracts;
 using Miroto.Pm.Api.Grund.DataContracts;
 using System.Runtime.Serialization;
 

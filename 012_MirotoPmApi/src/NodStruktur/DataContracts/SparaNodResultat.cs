@@ -1,7 +1,4 @@
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.NodStruktur.Proxies;
-using Miroto.Pm.Api.Folk.DataContracts;
-using Miroto.Pm.Api.Finans.DataContracts;
 
 namespace Miroto.Pm.Api.NodStruktur.DataContracts
 {

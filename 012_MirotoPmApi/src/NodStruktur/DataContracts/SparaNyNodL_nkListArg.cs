@@ -1,5 +1,4 @@
 using System;
-using Miroto.Pm.Api.Fastighet.DataContracts;
 using Miroto.Pm.Api.Kund.DataContracts;
 using System.Runtime.Serialization;
 

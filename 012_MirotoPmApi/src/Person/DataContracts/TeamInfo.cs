@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Pm.Api.NodStruktur.DataContracts;
-using Miroto.Pm.Api.Organisation.DataContracts;
 
 namespace Miroto.Pm.Api.Person.DataContracts
 {

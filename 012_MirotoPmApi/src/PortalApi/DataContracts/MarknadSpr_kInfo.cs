@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Core.BusinessRules;
 using System.Runtime.Serialization;
 
 namespace Miroto.Pm.Api.PortalApi.DataContracts

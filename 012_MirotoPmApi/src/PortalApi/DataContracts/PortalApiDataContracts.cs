@@ -3,8 +3,6 @@ namespace Miroto.Pm.Api.PortalApi.DataContracts
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
-    using Miroto.Common.AvtalAdress.DataContracts;
-    using Miroto.Common.Error.DataContracts;
     using Miroto.Pm.Api.Ärende.DataContracts;
 
     /// <summary>

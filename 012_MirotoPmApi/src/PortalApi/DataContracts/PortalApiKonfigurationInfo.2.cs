@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Core.BusinessRules;
 using Miroto.Pm.Api.Core.DataContracts.Globalisering;
 using Miroto.Pm.Api.Core.DataContracts.GrafiskProfil;
 using Miroto.Pm.Api.Core.DataContracts.Spårning;

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Core.BusinessRules;
 
 namespace Miroto.Pm.Api.PortalApi.DataContracts
 {

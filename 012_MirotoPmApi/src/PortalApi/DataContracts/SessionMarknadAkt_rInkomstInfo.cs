@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Core.BusinessRules;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Core.BusinessRules;
 
 namespace Miroto.Pm.Api.PortalApi.DataContracts
 {

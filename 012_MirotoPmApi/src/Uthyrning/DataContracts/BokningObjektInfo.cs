@@ -1,7 +1,5 @@
-using Talranor.Common.WcfExtensions.ServiceResult;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Miroto.Pm.Api.Avtal.LedigtUtrymme.DataContracts;
 
 namespace Miroto.Pm.Api.Uthyrning.DataContracts;
 

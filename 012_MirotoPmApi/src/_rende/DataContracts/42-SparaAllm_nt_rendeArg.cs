@@ -1,8 +1,3 @@
-using Talranor.Common.NHibernate.DataContracts;
-using Talranor.Files.Persistenta.DataContracts;
-using Talranor.Common.DataContracts;
-using Talranor.Common.Criteria;
-using Talranor.Common.Enums;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Miroto.Pm.Api.Grund.DataContracts;

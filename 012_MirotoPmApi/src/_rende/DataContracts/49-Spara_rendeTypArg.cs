@@ -1,8 +1,3 @@
-using Talranor.Common.Criteria;
-using Talranor.Common.DataContracts;
-using Talranor.Common.Enums;
-using Talranor.Common.NHibernate.DataContracts;
-using Talranor.Files.Persistenta.DataContracts;
 using Miroto.Pm.Api.Ekonomi.DataContracts;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Newtonsoft.Json.Linq;

@@ -5,11 +5,6 @@ using Miroto.Pm.Api.Grund.DataContracts;
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Talranor.Common.NHibernate.DataContracts;
-using Talranor.Files.Persistenta.DataContracts;
-using Talranor.Common.DataContracts;
-using Talranor.Common.Criteria;
-using Talranor.Common.Enums;
 using Miroto.Pm.Api.Ärende.DataContracts;
 
 namespace Miroto.Pm.Api.Ärende.DataContracts

@@ -1,11 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Talranor.Common.NHibernate.DataContracts;
-using Talranor.Files.Persistenta.DataContracts;
-using Talranor.Common.DataContracts;
-using Talranor.Common.Criteria;
-using Talranor.Common.Enums;
 using Miroto.Pm.Api.Ärende.DataContracts;
 
 namespace Miroto.Pm.Api.Ärende.DataContracts

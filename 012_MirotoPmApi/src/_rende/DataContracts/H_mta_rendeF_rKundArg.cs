@@ -3,7 +3,6 @@ namespace Miroto.Pm.Api.Ärende.DataContracts
     using System;
     using System.Runtime.Serialization;
 
-    using Miroto.Pm.Common.Ärende.Domain;
 
     /// <summary>
     /// Dataobjekt.

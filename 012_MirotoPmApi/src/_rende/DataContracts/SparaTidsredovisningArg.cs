@@ -1,9 +1,4 @@
-using Talranor.Common.NHibernate.DataContracts;
-using Talranor.Files.Persistenta.DataContracts;
 using System;
-using Talranor.Common.DataContracts;
-using Talranor.Common.Criteria;
-using Talranor.Common.Enums;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Miroto.Pm.Api.Grund.DataContracts;

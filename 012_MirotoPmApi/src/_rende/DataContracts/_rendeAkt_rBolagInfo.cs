@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Anonym.DataContracts;
 using System.Runtime.Serialization;
 
 namespace Miroto.Pm.Api.Ärende.DataContracts

@@ -2,7 +2,6 @@ namespace Miroto.Pm.Api.Ärende.DataContracts {
     using System.Runtime.Serialization;
 
     using NodStruktur.DataContracts;
-    using NodStruktur.Interfaces.DataContracts;
 
     
     /// <summary>

@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Ärende.Contracts;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Miroto.Pm.Api.Ekonomi.ServiceContracts.MaterielKostnadRegistrering;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Pm.Api.Ärende.ServiceContracts;
 

@@ -1,4 +1,3 @@
-using Miroto.Pm.Api.Ärende.Service;
 using System;
 using System.Runtime.Serialization;
 

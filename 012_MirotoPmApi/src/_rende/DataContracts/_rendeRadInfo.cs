@@ -4,7 +4,6 @@ using Miroto.Pm.Api.Ekonomi.DataContracts;
 using EntitetnoteringInfo = Miroto.Pm.Api.Grund.DataContracts.EntitetnoteringInfo;
 using Miroto.Pm.Api.Core.DataContracts;
 using Miroto.Pm.Api.Grund.DataContracts;
-using Miroto.Pm.Api.ObjektStruktur.DataContracts;
 using Miroto.Pm.Api.Ärende.ServiceContracts;
 
 namespace Miroto.Pm.Api.Ärende.DataContracts

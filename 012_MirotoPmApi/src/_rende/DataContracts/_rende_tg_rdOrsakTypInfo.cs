@@ -1,7 +1,6 @@
 namespace Miroto.Pm.Api.Ärende.DataContracts
 {
     using System.Runtime.Serialization;
-    using Miroto.Pm.Common.Ärende.Domain;
 
     /// <summary>
     /// Dataobjekt för i samband med modell av ärendetypen <see cref="ÄrendeÅtgärdOrsakTyp"/>.

@@ -1,5 +1,4 @@
 using Miroto.Pm.Api.NodStruktur.DataContracts;
-using Miroto.Pm.Api.Ärende.Contracts;
 using System.Runtime.Serialization;
 
 namespace Miroto.Pm.Api.Ärende.DataContracts

@@ -4,10 +4,8 @@ using System.Runtime.Serialization;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Pm.Api.Aktör.DataContracts;
 using Miroto.Pm.Api.Core.DataContracts.Modell;
-using Miroto.Pm.Api.Core.DataContracts.Rpm;
 using System.Collections.Generic;
 using Miroto.Pm.Api.PortalApi.DataContracts;
-using Miroto.Pm.Api.PortalApi.SigneringsMallar.DataContracts;
 
 namespace Miroto.Pm.Api.Core.DataContracts.Modell
 {

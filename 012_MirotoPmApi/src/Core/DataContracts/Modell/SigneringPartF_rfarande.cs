@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Pm.Api.Aktör.DataContracts;
 using Miroto.Pm.Api.Core.DataContracts.Modell;
-using Miroto.Pm.Api.Core.DataContracts.Rpm;
 using Miroto.Pm.Api.PortalApi.DataContracts;
 using Miroto.Common.Errors;
 using Newtonsoft.Json;

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Pm.Api.Core.DataContracts.Modell;
-using Miroto.Pm.Api.Core.DataContracts.Rpm;
 using Miroto.Pm.Api.Aktör.DataContracts;
 using System.Collections.Generic;
 using Miroto.Pm.Api.PortalApi.DataContracts;

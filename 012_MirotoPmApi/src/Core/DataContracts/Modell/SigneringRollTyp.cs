@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Miroto.Pm.Api.Grund.DataContracts;
-using Miroto.Pm.Api.Core.Repository;
 
 namespace Miroto.Pm.Api.Core.DataContracts.Modell
 {

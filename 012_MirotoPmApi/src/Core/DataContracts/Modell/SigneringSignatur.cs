@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Miroto.Pm.Api.Grund.DataContracts;
 using Miroto.Pm.Api.Aktör.DataContracts;
 using Miroto.Pm.Api.Core.DataContracts.Modell;
-using Miroto.Pm.Api.Core.DataContracts.Rpm;
 using Newtonsoft.Json;
 using Miroto.Pm.Api.PortalApi.DataContracts;
 

@@ -1,4 +1,3 @@
-using Talranor.Common.WcfExtensions.ServiceResult;
 using System.ServiceModel;
 
 namespace Miroto.Pm.Api.TekniskaSystem.Bokning.DataContracts
