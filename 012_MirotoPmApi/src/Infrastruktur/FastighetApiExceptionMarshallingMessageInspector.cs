@@ -75,7 +75,7 @@ namespace Miroto.Pm.Api.Infrastruktur
 
 			// Both the local name and the namespace must match. An element with the same name in
 			// another namespace falls through without a mapped exception.
-			if (reader.Name == "FelaktigaInloggningsuppgifterFault" && reader.NamespaceURI == "http://schemas.miroto.se/x1/core/ws/1")
+			if (reader.Name == "FelaktigaInloggningsuppgifterFault" && reader.NamespaceURI == "http://schemas.vendor.example/x1/core/ws/1")
 			{
 				// The service's reason text is used when there is one. Otherwise a fixed
 				// wrong-username-or-password message is used.
@@ -83,7 +83,7 @@ namespace Miroto.Pm.Api.Infrastruktur
 			}
 			// An expired or terminated session becomes NotAuthenticatedException rather than
 			// NotSignedInException, so callers can tell the two cases apart.
-			if (reader.Name == "OgiltigInloggningssessionFault" && reader.NamespaceURI == "http://schemas.miroto.se/x1/core/ws/1")
+			if (reader.Name == "OgiltigInloggningssessionFault" && reader.NamespaceURI == "http://schemas.vendor.example/x1/core/ws/1")
 			{
 				throw new Talranor.NotAuthenticatedException(GetMessage(fault) ?? "The provided session is no longer valid since it has expired or has been terminated due to a user initiated log off");
 			}
