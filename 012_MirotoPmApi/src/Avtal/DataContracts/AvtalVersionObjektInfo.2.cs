@@ -4,14 +4,12 @@ using System.Runtime.Serialization;
 namespace Miroto.Pm.Api.Avtal.DataContracts
 {
     using Miroto.Pm.Api.Core;
-    using Miroto.Pm.Api.Fastighet.DataContracts;
     using Miroto.Pm.Api.Grund.DataContracts;
 
     /// <summary>
     /// All members are always emitted. A null address info is sent explicitly.
     /// </summary>
-    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
-    public class AvtalVersionObjektInfo
+    public partial class AvtalVersionObjektInfo
     {
         [DataMember]
         public long Id { get; set; }
