@@ -1,7 +1,6 @@
 using ServiceStack;
 
 
-using Miroto.Pm.PortalApi.Common.Interfaces;
 
 namespace Miroto.Pm.PortalApi.Internal.Client.Interfaces
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using ServiceStack;
 
-using Miroto.Pm.PortalApi.Common.Interfaces;
 
 namespace Miroto.Pm.PortalApi.Internal.Client.Interfaces
 {

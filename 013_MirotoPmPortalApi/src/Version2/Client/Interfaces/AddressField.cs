@@ -1,5 +1,4 @@
 using Talranor.Text;
-using Talranor.Text.Extensions;
 
 
 namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces

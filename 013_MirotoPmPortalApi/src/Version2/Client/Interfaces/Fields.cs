@@ -29,6 +29,10 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
 		string type { get; }
 	}
 
+	public interface IFieldPatch
+	{
+	}
+
 	public interface IFieldPatchDataType
 	{
 		Patch<string> dataType { get; }

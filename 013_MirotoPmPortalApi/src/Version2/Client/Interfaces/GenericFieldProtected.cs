@@ -4,7 +4,7 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
     /// Stored generic field, always reporting the data type "generic" through IField whatever its
     /// own type value is.
     /// </summary>
-    public class GenericFieldProtected : IFieldInnerDataType
+    public class GenericFieldProtected : IField, IFieldInnerDataType
     {
         public GenericFieldProtected()
         {            

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 
 using System.Collections.Generic;
 using System.Linq;
-using Miroto.Pm.PortalApi.Version2.Client.Interfaces.Fields;
 
 namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
 	public class MarketIncomeSourceFieldField {

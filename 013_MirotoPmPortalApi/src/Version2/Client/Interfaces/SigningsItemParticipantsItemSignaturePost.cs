@@ -1,5 +1,4 @@
 using ServiceStack;
-using ServiceStack.DataAnnotations;
 
 namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
 {

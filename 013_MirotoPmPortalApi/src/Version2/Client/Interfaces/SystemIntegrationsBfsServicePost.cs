@@ -1,5 +1,4 @@
 using ServiceStack;
-using ServiceStack.DataAnnotations;
 using ServiceStack.Web;
 using System.IO;
 

@@ -56,6 +56,10 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
 		string type { set; }
 	}
 
+	public interface IValue
+	{
+	}
+
 	public interface IValueDataType : IValue
 	{
 		string GetDataType(IField field);
@@ -69,6 +73,10 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
 	public interface IValueInnerDataType : IValue
 	{
 		string innerDataType { get; }
+	}
+
+	public interface IValuePatch
+	{
 	}
 
 	public interface IValuePatchPath
