@@ -29,9 +29,9 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
 		}
 
 		public bool ViewHasActiveElement(string type) {
-			return this.views != null && this.views.Values
-				.Where(m => m.temporary == null && m.removed == null && type == type)
-				.Any(m => m.elements.Any(e => e.removed == null));
+			return this.views != null && this.views
+				.Where(m => m.Value.temporary == null && m.Value.removed == null && m.Key == type)
+				.Any(m => m.Value.elements.Any(e => e.removed == null));
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
         {
             // Compares the exact runtime type, so subclasses take the else branch; a null argument
             // throws here.
-            if (marketValueProtectedObject.GetType() == typeof(MarketIncomeMonthlyValueProtected))
+            if (marketValueProtectedObject.GetType() == typeof(MarketIncomeValueProtected))
             {
                 return ((MarketIncomeValueProtected)marketValueProtectedObject).sources.Select(s => s.Value.review).ToList();
             }
