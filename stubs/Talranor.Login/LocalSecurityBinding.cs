@@ -6,18 +6,23 @@ using System.ServiceModel;
 using Talranor.Hosting;
 using Talranor.Security;
 using Talranor.Services;
+using Talranor.Services.Bindings;
 
 namespace Talranor.Login
 {
 	/// <summary>
-	/// The binding of this application to the sign-in stand-in. Its services run on this machine;
-	/// it carries no certificates or keys.
+	/// The binding of this application to the sign-in stand-in: the directory service its settings
+	/// name on this machine, and no certificates or keys.
 	/// </summary>
 	public class LocalSecurityBinding : ISecurityBinding
 	{
-		public LocalSecurityBinding(string federationGuid)
+		public LocalSecurityBinding(LoginSettings settings)
 		{
-			FederationGuid = federationGuid;
+			FederationGuid = settings.FederationGuid;
+			if (settings.DirectoryServiceAddress != null)
+			{
+				DirectoryServiceAddress = new ServiceAddressInfo(settings.DirectoryServiceAddress, StandardBindings.DefaultHttpApiJsonBindingName, "HTTP JSON");
+			}
 		}
 
 		public bool IsAvailable => true;
@@ -42,7 +47,8 @@ namespace Talranor.Login
 
 		public EndpointAddress SecurityTokenServiceEndpointAddress => null;
 
-		public ServiceAddressInfo DirectoryServiceAddress => null;
+		/// <summary>Reached through <see cref="DirectoryServiceClient"/>.</summary>
+		public ServiceAddressInfo DirectoryServiceAddress { get; }
 
 		public Uri ApplicationInstallServiceAddress => null;
 

@@ -37,6 +37,11 @@ namespace Talranor.Login
 		private readonly DateTime started = DateTime.UtcNow;
 		private long logId;
 
+		static LoginSecurityProvider()
+		{
+			DirectoryServiceClient.Install();
+		}
+
 		private static LoginSettings Settings => LoginSettings.Load();
 
 		private static string NewKey() => Guid.NewGuid().ToString("N");
@@ -58,7 +63,7 @@ namespace Talranor.Login
 
 		public ISecurityBinding GetSecurityBinding(bool throwIfMissing, bool returnIncompleteSecurityBinding)
 		{
-			return new LocalSecurityBinding(FederationMember.Guid);
+			return new LocalSecurityBinding(Settings);
 		}
 
 		/// <summary>The binding is there from the start, so this is never raised.</summary>
@@ -227,7 +232,16 @@ namespace Talranor.Login
 
 		public void EndServiceIdentityContext(object correlationState) => throw new NotSupportedException();
 
-		public LoginTicket CreateLoginTicketAsSelf(X509Certificate2 customProtectionCertificate) => throw new NotSupportedException();
+		/// <summary>
+		/// A ticket for the application's own identity, without permissions.
+		/// </summary>
+		public LoginTicket CreateLoginTicketAsSelf(X509Certificate2 customProtectionCertificate)
+		{
+			var federation = FederationMember;
+			return new LoginTicket(this, IdentityClass.Application, ApplicationName, HostEnvironment.ApplicationDisplayName ?? ApplicationName, NewKey(), new PermissionSet(), false, NewKey(), 0,
+				false, IdentityClass.Application, ApplicationInstance.ApplicationInstanceId, false, false, federation.Guid, federation.DisplayName, false,
+				Interlocked.Increment(ref logId), 0, false, null, null, null, null, false, null, false);
+		}
 
 		public Task<LoginTicket> CreateLoginTicketAsSelfAsync(X509Certificate2 customProtectionCertificate) => throw new NotSupportedException();
 

@@ -23,6 +23,10 @@ namespace Talranor.Login
 		[XmlAttribute]
 		public string FederationName { get; set; }
 
+		/// <summary>The address of the directory service (the directory stand-in) on this machine.</summary>
+		[XmlAttribute]
+		public string DirectoryServiceAddress { get; set; }
+
 		[XmlElement("User")]
 		public LoginSettingsUser[] Users { get; set; }
 

@@ -138,8 +138,8 @@ namespace Talranor.Configuration
 			if  (res != null)
 				return res;
 
-			// Attempt to read from the root of the system drive.
-			res = AttemptRead(Path.Combine(Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) ?? "/", PathFormatUtility.PlatformPath(file)));
+			// Attempt to read from the root of the system drive; where there is no system folder (Unix), from "/".
+			res = AttemptRead(Path.Combine((Environment.GetFolderPath(Environment.SpecialFolder.System) is var system && system.Length > 0 ? Path.GetPathRoot(system) : null) ?? "/", PathFormatUtility.PlatformPath(file)));
 			if  (res != null)
 				return res;
 

@@ -183,7 +183,7 @@ namespace Talranor.Security.Remoting
 
                 stopwatch.Stop();
 				LoginTicket loginTicket = SecurityServices.CurrentUser;
-				TelemetryServices.WriteServiceRequest(startTime, stopwatch.Elapsed, false, null, typeName, methodName, null, rayId, null,  
+				TelemetryServices.WriteServiceRequest(startTime, stopwatch.Elapsed, true, null, typeName, methodName, null, rayId, null,  
 					remoteIpAddress, null, null, null, loginTicket?.NameUnsafe, loginTicket?.DisplayNameUnsafe, loginTicket?.LogId, deviceId);
 				return serverProcessing;
 			}
@@ -196,7 +196,7 @@ namespace Talranor.Security.Remoting
 			    ReportingInfo non = ExceptionReporting.ReportOneWay(new ApplicationException("Error in remoting server authentication sink.", ex));
                 stopwatch.Stop();
 				LoginTicket loginTicket = SecurityServices.CurrentUser;
-				TelemetryServices.WriteServiceRequest(startTime, stopwatch.Elapsed, true, ex.GetType().Name, typeName, methodName, null, rayId, non.TrackingID, 
+				TelemetryServices.WriteServiceRequest(startTime, stopwatch.Elapsed, false, ex.GetType().Name, typeName, methodName, null, rayId, non.TrackingID, 
 					remoteIpAddress, null, null, null, loginTicket?.NameUnsafe, loginTicket?.DisplayNameUnsafe, loginTicket?.LogId, deviceId);
 				throw;
 			}
