@@ -138,8 +138,10 @@ namespace Talranor.Configuration
 			if  (res != null)
 				return res;
 
-			// Attempt to read from the root of the system drive.
-			res = AttemptRead(Path.Combine(Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) ?? "/", PathFormatUtility.PlatformPath(file)));
+			// Attempt to read from the root of the system drive, or "/" where there is no system
+			// folder (Unix), whose root GetPathRoot cannot take.
+			string systemFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
+			res = AttemptRead(Path.Combine((systemFolder.Length == 0 ? null : Path.GetPathRoot(systemFolder)) ?? "/", PathFormatUtility.PlatformPath(file)));
 			if  (res != null)
 				return res;
 
