@@ -27,6 +27,23 @@ namespace Backend.Tests
             Assert.All(files, f => Assert.True(new FileInfo(f).Length < 1300));
         }
 
+        [Fact]
+        public void RemovesTheOldestPartsWhenOverItsFileCount()
+        {
+            string dir = TestSupport.NewFolder();
+            for (int day = 1; day <= 5; day++)
+                File.WriteAllText(Path.Combine(dir, "Test.2024010" + day + ".120000.0000.log"), "x");
+
+            LogSetWriterCleanArgs cleaned = null;
+            using (new LogSetWriter(dir, "Test", ".log", TimeSpan.FromHours(1), 100000, 1000, true, false, 2, (s, e) => cleaned = e))
+            {
+            }
+
+            Assert.Equal(new[] { "Test.20240105.120000.0000.log" }, Directory.GetFiles(dir, "Test.2024*.log").Select(Path.GetFileName));
+            Assert.Equal(4, cleaned.Dates.Count);
+            Assert.Equal(new DateTime(2024, 1, 1, 12, 0, 0), cleaned.Dates[0]);
+        }
+
         static string[] Lines(string dir)
         {
             return Directory.GetFiles(dir, "Test.*.log").SelectMany(f => TestSupport.ReadShared(f).Split('\n')).Where(l => l.StartsWith("line\t")).ToArray();

@@ -68,5 +68,21 @@ namespace Backend.Tests
             Assert.True(new CryptoProviderFactory().CreateForVerifying(publicKey, SecurityAlgorithms.RsaSha256).Verify(data, signature));
             Assert.Equal(SecurityKeyData.GetCertificateThumbprint(cert), jwk.Kid);
         }
+
+        [Fact]
+        public void StoreSkipsBadKeyFilesHonoursNotBeforeAndRefusesWritesWhenReadOnly()
+        {
+            string dir = TestSupport.NewFolder();
+            File.WriteAllText(Path.Combine(dir, "unknown,id=x,type=aes256.key"), "");
+            File.WriteAllText(Path.Combine(dir, "data,id=k1,type=aes256,not_before=2099-01-01 00.00.key"), SymmetricCryptoKey.Create(CryptoKeyType.Aes256).KeyData);
+            var store = OpenStore(dir);
+
+            Assert.Equal("k1", Assert.Single(store.ListKeys()).Id);
+            var current = store.GetCurrentSymmetricKey(ProtectionKeyPurposeId.Data);
+            Assert.Null(current.SymmetricKey);
+            Assert.Equal("k1", current.NextKeyId);
+            Assert.Equal(new DateTime(2099, 1, 1, 0, 0, 0, DateTimeKind.Utc), current.NextChange);
+            Assert.Throws<InvalidOperationException>(() => store.AddSymmetricKey(ProtectionKeyPurposeId.Data, DateTime.UtcNow));
+        }
     }
 }
