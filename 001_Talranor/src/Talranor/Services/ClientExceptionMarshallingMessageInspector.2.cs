@@ -87,7 +87,7 @@ namespace Talranor.Services
 		protected virtual void ThrowException(ClientExceptionRequestState requestState, System.Xml.XmlDictionaryReader reader, System.ServiceModel.Channels.Message reply, MessageFault fault)
 		{
 			// Check for known Miroto-enabled WCF exceptions...
-			if (reader.Name == "HumanErrorFault" && reader.NamespaceURI == "http://schemas.talranor.example/x1/errors/ws/1")
+			if (reader.Name == "HumanErrorFault" && reader.NamespaceURI == "http://schemas.vendor.example/x1/errors/ws/1")
 			{
 				DataContractSerializer serializer = new DataContractSerializer(typeof(HumanErrorFault));
 				var messageObject = serializer.ReadObject(reader);
@@ -96,7 +96,7 @@ namespace Talranor.Services
 				exception.ErrorReportNumber = message.ErrorReportNumber;
 				throw exception;
 			}
-			else if (reader.Name == "NotSignedInFault" && reader.NamespaceURI == "http://schemas.talranor.example/x1/errors/ws/1")
+			else if (reader.Name == "NotSignedInFault" && reader.NamespaceURI == "http://schemas.vendor.example/x1/errors/ws/1")
 			{
 				DataContractSerializer serializer = new DataContractSerializer(typeof(NotSignedInFault));
 				var messageObject = serializer.ReadObject(reader);
@@ -107,7 +107,7 @@ namespace Talranor.Services
 				}
 				throw new NotSignedInException(message.Message);
 			}
-			else if (reader.Name == "AccessDeniedFault" && reader.NamespaceURI == "http://schemas.talranor.example/x1/errors/ws/1")
+			else if (reader.Name == "AccessDeniedFault" && reader.NamespaceURI == "http://schemas.vendor.example/x1/errors/ws/1")
 			{
 				DataContractSerializer serializer = new DataContractSerializer(typeof(AccessDeniedFault));
 				var messageObject = serializer.ReadObject(reader);
@@ -115,7 +115,7 @@ namespace Talranor.Services
 				AccessDeniedException exception = new AccessDeniedException(message.Message, false, false);
 				throw exception;
 			}
-			else if (reader.Name == "MachineErrorFault" && reader.NamespaceURI == "http://schemas.talranor.example/x1/errors/ws/1")
+			else if (reader.Name == "MachineErrorFault" && reader.NamespaceURI == "http://schemas.vendor.example/x1/errors/ws/1")
 			{
 				DataContractSerializer serializer = new DataContractSerializer(typeof(MachineErrorFault));
 				var messageObject = serializer.ReadObject(reader);
