@@ -73,7 +73,8 @@ namespace Backend.Tests
             Type("set-telemetryflag service on", "Telemetry flag service enabled");
 
             Type("test-errorreporting 2 10", "(number 2 of 2)");
-            Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, "Exceptions"), "*.report", System.IO.SearchOption.AllDirectories).Length);
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, "Exceptions"), "*.report", System.IO.SearchOption.AllDirectories)
+                .Count(file => File.ReadAllText(file).Contains("Test error report from")));
 
             host.StandardInput.WriteLine("exit");
             Assert.True(host.WaitForExit(30000));
