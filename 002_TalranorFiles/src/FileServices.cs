@@ -164,8 +164,8 @@ namespace Talranor.Files
                 transaction.Commit();
             else
                 {
-                session.Subscribe(TransactionSubscription.VoteCommit, transaction.VoteCommit);
-                session.Subscribe(TransactionSubscription.Commit, transaction.Commit);
+                session.Subscribe(TransactionSubscription.BeforeCommit, transaction.VoteCommit);
+                session.Subscribe(TransactionSubscription.AfterCommit, transaction.Commit);
                 }
 
             // The file id is returned even when the commit is still pending with the session.
@@ -194,8 +194,8 @@ namespace Talranor.Files
             {
                 // Only the synchronous vote and commit delegates are subscribed, so the session
                 // runs them synchronously.
-                session.Subscribe(TransactionSubscription.VoteCommit, transaction.VoteCommit);
-                session.Subscribe(TransactionSubscription.Commit, transaction.Commit);
+                session.Subscribe(TransactionSubscription.BeforeCommit, transaction.VoteCommit);
+                session.Subscribe(TransactionSubscription.AfterCommit, transaction.Commit);
             }
 
             return new FileSaveResult(transaction.FileId);
