@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Runtime.Remoting;
+using System.ServiceModel;
 using Talranor.Caching;
 using System.Threading;
 using System.Threading.Tasks;
@@ -117,6 +118,10 @@ namespace Talranor.Files
         public static ServiceClient<IFilesService> Connect()
             {
             var config = FilesConfig.GetConfig(true);
+            // A configured service address is reached over plain SOAP HTTP without asking the directory.
+            if (config.ServiceAddress != null)
+                return new ServiceClient<IFilesService>(new ChannelFactory<IFilesService>(StandardBindings.CreateDefaultHttpSoap11BindingWithoutProtection(LargePayloadBindingOptions), config.ServiceAddress).CreateChannel(),
+                    new ServiceAddressInfo(config.ServiceAddress, StandardBindings.DefaultHttpSoap11BindingWithoutProtectionName, "BasicHttpBinding"), null);
             return Connect(config.FederationGuid);
             }
 

@@ -88,6 +88,9 @@ namespace Talranor.Files
             FederationGuid = StandAloneConfiguration.Replace("filesFederationGuid",
                 ConfigurationString.ReadOptionalAttribute("Files.FederationGuid.string", true, section, "federationGuid"));
 
+            // The Files WCF service's address, used as written in place of a directory lookup.
+            ServiceAddress = ConfigurationString.ReadOptionalAttribute("Files.ServiceAddress.string", true, section, "serviceAddress");
+
             cacheFolder = ReadOptionalAttribute(section, "cacheFolder");
 
             if (cacheFolder == null)
@@ -136,5 +139,7 @@ namespace Talranor.Files
         }
 
         public string FederationGuid { get; private set; }
+
+        public string ServiceAddress { get; private set; }
     }
 }
