@@ -531,7 +531,8 @@ namespace Talranor.Files
             // The disk cache is keyed by file id alone.
             if (publicFileCache != null)
                 {
-                string publicFilesKey = fileID.ToString();
+                // Padded to the three characters at least that FileCache keys need.
+                string publicFilesKey = fileID.ToString("000");
 
                 string fileName = publicFileCache.GetFileName(publicFilesKey);
                 // A cached copy is returned without contacting the server.
