@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Runtime.Remoting;
+using System.ServiceModel;
 using Talranor.Caching;
 using System.Threading;
 using System.Threading.Tasks;
@@ -117,6 +118,10 @@ namespace Talranor.Files
         public static ServiceClient<IFilesService> Connect()
             {
             var config = FilesConfig.GetConfig(true);
+            // A configured service address is reached over plain SOAP HTTP without asking the directory.
+            if (config.ServiceAddress != null)
+                return new ServiceClient<IFilesService>(new ChannelFactory<IFilesService>(StandardBindings.CreateDefaultHttpSoap11BindingWithoutProtection(LargePayloadBindingOptions), config.ServiceAddress).CreateChannel(),
+                    new ServiceAddressInfo(config.ServiceAddress, StandardBindings.DefaultHttpSoap11BindingWithoutProtectionName, "BasicHttpBinding"), null);
             return Connect(config.FederationGuid);
             }
 
@@ -164,8 +169,8 @@ namespace Talranor.Files
                 transaction.Commit();
             else
                 {
-                session.Subscribe(TransactionSubscription.VoteCommit, transaction.VoteCommit);
-                session.Subscribe(TransactionSubscription.Commit, transaction.Commit);
+                session.Subscribe(TransactionSubscription.BeforeCommit, transaction.VoteCommit);
+                session.Subscribe(TransactionSubscription.AfterCommit, transaction.Commit);
                 }
 
             // The file id is returned even when the commit is still pending with the session.
@@ -194,8 +199,8 @@ namespace Talranor.Files
             {
                 // Only the synchronous vote and commit delegates are subscribed, so the session
                 // runs them synchronously.
-                session.Subscribe(TransactionSubscription.VoteCommit, transaction.VoteCommit);
-                session.Subscribe(TransactionSubscription.Commit, transaction.Commit);
+                session.Subscribe(TransactionSubscription.BeforeCommit, transaction.VoteCommit);
+                session.Subscribe(TransactionSubscription.AfterCommit, transaction.Commit);
             }
 
             return new FileSaveResult(transaction.FileId);
@@ -526,7 +531,8 @@ namespace Talranor.Files
             // The disk cache is keyed by file id alone.
             if (publicFileCache != null)
                 {
-                string publicFilesKey = fileID.ToString();
+                // Padded to the three characters at least that FileCache keys need.
+                string publicFilesKey = fileID.ToString("000");
 
                 string fileName = publicFileCache.GetFileName(publicFilesKey);
                 // A cached copy is returned without contacting the server.

@@ -7,12 +7,14 @@ using Xunit;
 
 namespace Backend.Tests
 {
+    [Collection("Process settings")] // HostEnvironment.ProgramDataPath
     public class TelemetryTests
     {
         [Fact]
         public void BackgroundTaskRecordsItsRunsAndTheDiskProviderLogsThem()
         {
-            HostEnvironment.ProgramDataPath = TestSupport.NewFolder();
+            string data = TestSupport.NewFolder();
+            HostEnvironment.ProgramDataPath = data;
             TelemetryServices.Use(new DiskTelemetryProvider());
             var task = TelemetryBackgroundTask.RegisterTask("TestTelemetryTask");
 
@@ -23,7 +25,7 @@ namespace Backend.Tests
             Assert.Same(error.InnerException, task.Status.LastError);
             Assert.False(task.Status.IsActive);
 
-            string logs = Path.Combine(HostEnvironment.ProgramDataPath, "Apps");
+            string logs = Path.Combine(data, "Apps");
             Assert.True(TestSupport.WaitUntil(() => Directory.GetFiles(logs, "TelemetryData.*.log")
                 .SelectMany(f => TestSupport.ReadShared(f).Split('\n'))
                 .Count(l => l.StartsWith("task\t") && l.Contains("\tTestTelemetryTask\t")) == 2));
