@@ -27,6 +27,14 @@ namespace Backend.Tests
 {
     // The PM API's (012) client behaviours, fault conversion and data-contract logic. The server at
     // the other end of the channel is the stand-in in stubs/PmApiServer.
+    /// <summary>The caller's client context: the session it signed in with.</summary>
+    public class KlientkontextFabrik : IKlientkontextFabrik
+    {
+        public Inloggningssession Session { get; set; }
+
+        public Klientkontext SkapaKlientKontext() => new Klientkontext { Sessionsnyckel = Session?.Sessionsnyckel, KlientId = "klient-1" };
+    }
+
     public class PmApiTests
     {
         [Fact]
@@ -40,7 +48,7 @@ namespace Backend.Tests
             var culture = Thread.CurrentThread.CurrentUICulture;
             using (PmInloggningService.Starta(service, address))
             {
-                var fabrik = new KlientkontextFabrik("klient-1");
+                var fabrik = new KlientkontextFabrik();
                 var factory = Kanal(fabrik, address);
                 var client = factory.CreateChannel();
                 try
@@ -71,7 +79,7 @@ namespace Backend.Tests
         public void ExceptionBehaviourTurnsTheLoginFaultsIntoExceptions()
         {
             var runtime = new KlientRuntime();
-            var factory = Kanal(new KlientkontextFabrik("klient-1"), new Uri("http://localhost:9/pm"));
+            var factory = Kanal(new KlientkontextFabrik(), new Uri("http://localhost:9/pm"));
             factory.Endpoint.EndpointBehaviors.Add(runtime);
             factory.CreateChannel();
             var inspector = runtime.Inspectors.OfType<FastighetApiExceptionMarshallingMessageInspector>().Single();
