@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Talranor.Files;
 using Talranor.Hosting;
 using Talranor.Sessions;
@@ -23,10 +21,7 @@ namespace Backend.Tests
 
         public FilesServerFixture()
         {
-            var listeners = new[] { new TcpListener(IPAddress.Loopback, 0), new TcpListener(IPAddress.Loopback, 0) };
-            foreach (var l in listeners) l.Start();
-            var ports = listeners.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToArray();
-            foreach (var l in listeners) l.Stop();
+            var ports = TestSupport.FreePorts(2);
             Server = new FilesServer(Path.Combine(Folder, "store"), ports[0], ports[1]);
 
             FilesConfig.CustomProvider = Server.Provider;

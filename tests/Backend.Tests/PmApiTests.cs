@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -41,10 +39,7 @@ namespace Backend.Tests
         public void CallThroughTheBehavioursCarriesTheApiKeyLanguageRayIdAndSession()
         {
             var service = new PmInloggningService("nyckel-1", new Dictionary<string, string> { ["anna"] = "hemligt" });
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var address = new Uri($"http://localhost:{((IPEndPoint)listener.LocalEndpoint).Port}/pm/inloggning");
-            listener.Stop();
+            var address = new Uri($"http://localhost:{TestSupport.FreePorts(1)[0]}/pm/inloggning");
             var culture = Thread.CurrentThread.CurrentUICulture;
             using (PmInloggningService.Starta(service, address))
             {

@@ -1,11 +1,14 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 
 namespace Backend.Tests
 {
     /// <summary>
-    /// Temp folders, shipped test data, and waiting for work that the code does in the background.
+    /// Temp folders, shipped test data, free ports, and waiting for work that the code does in the background.
     /// </summary>
     internal static class TestSupport
     {
@@ -24,6 +27,16 @@ namespace Backend.Tests
         {
             using (var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
                 return reader.ReadToEnd();
+        }
+
+        /// <summary>Distinct ports on this machine that nothing listens on.</summary>
+        public static int[] FreePorts(int count)
+        {
+            var listeners = Enumerable.Range(0, count).Select(i => new TcpListener(IPAddress.Loopback, 0)).ToArray();
+            foreach (var listener in listeners) listener.Start();
+            var ports = listeners.Select(i => ((IPEndPoint)i.LocalEndpoint).Port).ToArray();
+            foreach (var listener in listeners) listener.Stop();
+            return ports;
         }
 
         /// <summary>True as soon as the condition holds, false when it still fails after ten seconds.</summary>
