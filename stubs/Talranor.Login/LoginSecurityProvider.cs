@@ -42,7 +42,10 @@ namespace Talranor.Login
 			DirectoryServiceClient.Install();
 		}
 
-		private static LoginSettings Settings => LoginSettings.Load();
+		/// <summary>Read once, at first use, when the host's configuration folder is known.</summary>
+		private static readonly Lazy<LoginSettings> loadedSettings = new Lazy<LoginSettings>(LoginSettings.Load);
+
+		private static LoginSettings Settings => loadedSettings.Value;
 
 		private static string NewKey() => Guid.NewGuid().ToString("N");
 
