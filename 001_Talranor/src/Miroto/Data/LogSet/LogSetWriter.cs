@@ -346,7 +346,7 @@ namespace Miroto.Data.LogSet
 				for(int i = 0; i < 10 && pendingWrites > 0; i++)
 					Thread.Sleep(PendingWritesLimitWait);
 
-				ChangeWriter();
+				ChangeWriterTimer(null);
 			});
 		}
 
@@ -465,7 +465,7 @@ namespace Miroto.Data.LogSet
 							//Log failure to the console for supportability in the case where centralized logging fails.
 							Console.WriteLine("Log set writer failed: " + ex);
 						else
-							throw;
+							Talranor.ExceptionReporting.ReportOneWay(new ApplicationException("Log set writer failed.", ex));
 					}
 					finally
 					{
@@ -550,6 +550,8 @@ namespace Miroto.Data.LogSet
 			// A finalizer run does nothing, because the writer's streams may already be finalized.
 			if(disposing)
 			{
+				changeWriterTimer.Dispose();
+
 				//Some writes may be pending, wait until they are done.
 				for(int i = 0; i < 10 && pendingWrites > 0; i++)
 					Thread.Sleep(PendingWritesLimitWait);
