@@ -96,7 +96,7 @@ namespace Talranor.Actions
 
 					if (next == 0)
 					{
-						next = s.Length;
+						next = s.Length + 1;
 					}
 
 					string arg = s.Substring(start, next - start - 1);
