@@ -102,9 +102,9 @@ namespace Talranor.Collections
 		public static new int Int(Nullable<int> a, Nullable<int> b, bool sorteraNullFörst)
 		{
 			if (a != null && b != null) {
-				// Subtraction can overflow for values far apart. For example, int.MinValue - 1
-				// wraps around to a positive result, reversing the order.
-				return a.Value - b.Value;
+				// CompareTo is used since subtraction can overflow for values far apart. For
+				// example, int.MinValue - 1 would wrap around to a positive result.
+				return a.Value.CompareTo(b.Value);
 			}
 			if (a != null)
 				if (sorteraNullFörst)
