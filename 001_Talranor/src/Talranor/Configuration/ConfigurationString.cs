@@ -18,7 +18,7 @@ namespace Talranor.Configuration
 		{
 			try
 			{
-				string root = Path.GetPathRoot(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+				string root = Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
 
 				// Add FileSystemWatchers
 				try
@@ -60,8 +60,10 @@ namespace Talranor.Configuration
 			watcher.Renamed += watcher_Renamed;
 			watcher.Deleted += watcher_Deleted;
 			watcher.Changed += watcher_Changed;
+			watcher.Created += watcher_Changed;
 			watcher.Error += watcher_Error;
 			watcher.EnableRaisingEvents = true;
+			watchers.Add(watcher);
 		}
 
 		private static void watcher_Error(object sender, ErrorEventArgs e)
