@@ -25,7 +25,7 @@ namespace Talranor.Configuration
 
 				foreach (XmlNode thisnode in doc.DocumentElement.ChildNodes)
 				{
-					values.Add(thisnode.Name, thisnode.InnerText);
+					values[thisnode.Name] = thisnode.InnerText;
 				}
 			}		
 		}
