@@ -26,7 +26,7 @@ namespace Talranor.Data
 		private static string standAloneConnectionString = null;
         /// <summary>
         /// Lookups read this dictionary without a lock. Writers therefore build a copy and swap the
-        /// reference in, and a published dictionary is never changed, except by the clear below.
+        /// reference in, and a published dictionary is never changed, not even by the clear below.
         /// Keys ignore case, so "Sales" and "SALES" share one entry.
         /// </summary>
         private static Dictionary<string, DataConnectionResolveResult> resolveCache = new Dictionary<string, DataConnectionResolveResult>(StringComparer.InvariantCultureIgnoreCase);
@@ -509,11 +509,11 @@ namespace Talranor.Data
 
         private static void ClearConnectionStringCache()
         {
-            // Clearing happens in place on the published dictionary, which lock-free readers may
-            // be enumerating. Later lookups resolve the strings again.
+            // Clearing swaps in a new empty dictionary, so lock-free readers keep a stable
+            // snapshot. Later lookups resolve the strings again.
             lock (resolveCache)
             {
-                resolveCache.Clear();
+                resolveCache = new Dictionary<string, DataConnectionResolveResult>(StringComparer.InvariantCultureIgnoreCase);
             }
         }
 
