@@ -85,7 +85,7 @@ internal struct DataSessionInstrumentation: IDisposable
       this.logged = true;
       // Backdates the current time by the elapsed ticks so the timestamp marks when the command
       // started.
-      var timestamp = DateTime.UtcNow.AddTicks(-this.stopwatch?.ElapsedTicks ?? 0);
+      var timestamp = DateTime.UtcNow.AddTicks(-(this.stopwatch?.Elapsed.Ticks ?? 0));
       this.stopwatch.Stop();
 
       string errorMessage = error?.Message;
