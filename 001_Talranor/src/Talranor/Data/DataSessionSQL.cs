@@ -32,6 +32,10 @@ namespace Talranor.Data
 		/// string.
 		/// </summary>
 		private static HashSet<string> startedSqlDependencyConnectionStrings = new HashSet<string>();
+		/// <summary>
+		/// Number of live trackers per raw connection string; guarded by the same lock as the set.
+		/// </summary>
+		private static Dictionary<string, int> trackerCounts = new Dictionary<string, int>();
 		private const int ReconnectTimeSeconds = 120;
 		private const int WaitOnFailure = 10; // seconds
 		private bool disposed;
@@ -73,6 +77,13 @@ namespace Talranor.Data
 			// With throwOnError the first subscription already exists, so the first timer tick
 			// waits the full 130 s; otherwise it comes after 5 s. Both then repeat every 130 s.
 			this.reconnectTimer = new System.Threading.Timer(this.ReconnectTimer, null, throwOnError ? 130000 : 5000, 130000);
+
+			lock (DataChangeTracker.startedSqlDependencyConnectionStrings)
+			{
+				int count;
+				DataChangeTracker.trackerCounts.TryGetValue(connectionString.RawConnectionString, out count);
+				DataChangeTracker.trackerCounts[connectionString.RawConnectionString] = count + 1;
+			}
 		}
 
 		private static void StartSqlDependency(ConnectionString connectionString, bool throwOnError, bool autoFix)
@@ -206,9 +217,13 @@ namespace Talranor.Data
 			}
 			catch (SqlException sql)
 			{
-				if (sql.ErrorCode != -2146232060)
+				if (sql.Number == -2)
 				{
 					Debugging.WriteLine("Reconnect dependency timed out. A long-running task may be locking the table.");
+				}
+				else
+				{
+					ExceptionReporting.ReportOneWay(sql);
 				}
 			}
 			catch (Exception ex)
@@ -388,15 +403,30 @@ namespace Talranor.Data
 
 		public void Dispose()
 		{
+			// A second Dispose does nothing, so it cannot lower the shared tracker count again.
+			if (this.disposed)
+				return;
+
 			// Set first so that notifications already in flight return instead of reconnecting.
 			this.disposed = true;
 
 			lock (DataChangeTracker.startedSqlDependencyConnectionStrings)
 			{
-				// Stops the listener for every tracker sharing this connection string, not only
-				// this one.
-				SqlDependency.Stop(this.connectionString.RawConnectionString);
-				DataChangeTracker.startedSqlDependencyConnectionStrings.Remove(this.connectionString.RawConnectionString);
+				// Stops the listener only when the last tracker sharing this connection string
+				// is disposed.
+				int remaining;
+				DataChangeTracker.trackerCounts.TryGetValue(this.connectionString.RawConnectionString, out remaining);
+				remaining--;
+				if (remaining > 0)
+				{
+					DataChangeTracker.trackerCounts[this.connectionString.RawConnectionString] = remaining;
+				}
+				else
+				{
+					DataChangeTracker.trackerCounts.Remove(this.connectionString.RawConnectionString);
+					SqlDependency.Stop(this.connectionString.RawConnectionString);
+					DataChangeTracker.startedSqlDependencyConnectionStrings.Remove(this.connectionString.RawConnectionString);
+				}
 			}
 
 			this.reconnectTimer.Dispose();
@@ -448,7 +478,7 @@ namespace Talranor.Data
 
 		public object Create(object parent, object configContext, System.Xml.XmlNode section)
 		{
-			System.Xml.XmlAttribute connectionStringAttri = section.Attributes["ConnectionString"];
+			System.Xml.XmlAttribute connectionStringAttri = section.Attributes["connectionString"] ?? section.Attributes["ConnectionString"];
 
 			if (connectionStringAttri == null)
 			{
