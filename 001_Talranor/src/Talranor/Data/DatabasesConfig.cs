@@ -78,7 +78,7 @@ namespace Talranor.Data
                 {
                     throw new ConfigurationErrorsException("Attribute databases/application/@name is a required attribute.");
                 }
-                var connectionString = node.Attributes["ConnectionString"];
+                var connectionString = node.Attributes["connectionString"] ?? node.Attributes["ConnectionString"];
                 if (connectionString == null)
                 {
                     throw new ConfigurationErrorsException("Attribute databases/application/@connectionString is a required attribute.");
