@@ -19,12 +19,12 @@ namespace Talranor.Data {
         }  
 
         /// <summary>
-        /// Moves to the next result set and fills Current from the reader's current position,
-        /// clearing it when no further set exists.
+        /// Moves to the next result set and clears Current; the next Read fills it from the
+        /// first row of that set.
         /// </summary>
         public Boolean NextResult() {
             Boolean recordRead = reader.NextResult();
-            Populate(recordRead, false);
+            Populate(false, false);
             return recordRead;
         }
         
