@@ -17,9 +17,15 @@ namespace Talranor.Data {
 			String connInfo = procedureName + ":" + connectionString;
 			SqlParameter[] original;
 
-			// The lookup runs outside the lock, and two threads may both discover on a miss; the
+			// The lookup runs under the lock, and two threads may both discover on a miss; the
 			// last write wins, with the same content.
-			if (!parameterCache.TryGetValue(connInfo, out original)) {
+			bool found;
+
+			lock (parameterCache) {
+				found = parameterCache.TryGetValue(connInfo, out original);
+			}
+
+			if (!found) {
 				original = DiscoverParameters(procedureName, connectionString);
 
 				lock (parameterCache) {
@@ -173,7 +179,7 @@ namespace Talranor.Data {
 					return "datetime";
 
 				case SqlDbType.Decimal:
-					return "decimal";
+					return functionParameter.Precision > 0 ? "decimal(" + functionParameter.Precision.ToString() + "," + functionParameter.Scale.ToString() + ")" : "decimal";
 
 				case SqlDbType.Float:
 					return "float";
@@ -221,7 +227,7 @@ namespace Talranor.Data {
 					return "varchar(" + (functionParameter.Size > 0 ? functionParameter.Size.ToString() : "max") + ")";
 
 				case SqlDbType.Variant:
-					return "sqlvariant";
+					return "sql_variant";
 
 				default:
 					throw new NotSupportedException(functionParameter.SqlDbType.ToString());
@@ -287,8 +293,8 @@ namespace Talranor.Data {
 					return value;
 
 				case SqlDbType.Time:
-					// Time values are parsed as DateTime, not TimeSpan.
-					return ParseDateTime(value);
+					// Time values are parsed as TimeSpan.
+					return ParseTimeSpan(value);
 
 				case SqlDbType.TinyInt:
 					return Byte.Parse(value, NumberStyles.Number);
