@@ -41,7 +41,7 @@ namespace Talranor.Diagnostics
                     {
                         property = req as HttpRequestMessageProperty;
                         // The WCF path reads a different header name than the ASP.NET path.
-                        rayId = property.Headers["X-Miroto-Ray-Id"];
+                        rayId = property.Headers["X-Miroto-Ray-Id"] ?? rayId;
                     }
                 }
                 catch
