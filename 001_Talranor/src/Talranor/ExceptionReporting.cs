@@ -582,9 +582,9 @@ namespace Talranor
 				string exceptionUrl = null;
 				if (exceptionPage != null)
 				{
-					// Values are appended without URL encoding, so a root or source URL containing
-					// '&' or '?' spills into further parameters of the error-page link.
-					exceptionUrl = AddUrlParameter(exceptionPage, "TrackingId=" + trackingId + "&Cause=" + cause + ss + "&Root=" + rootUrl + "&Source=" + url);
+					// The root and source URLs are URL-encoded so they stay single parameters of the
+					// error-page link.
+					exceptionUrl = AddUrlParameter(exceptionPage, "TrackingId=" + trackingId + "&Cause=" + cause + ss + "&Root=" + HttpUtility.UrlEncode(rootUrl) + "&Source=" + HttpUtility.UrlEncode(url));
 				}
 				return new ReportingInfo(trackingId, cause, exceptionUrl, null, null);
 			}
