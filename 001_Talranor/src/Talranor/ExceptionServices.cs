@@ -256,6 +256,9 @@ namespace Talranor
         /// </summary>
         public static FaultException<GenericProcessedFault> ProcessFaultExceptionOnBorder(Exception x, bool reportError)
         {
+            if (x is AggregateException)
+                x = x.InnerException ?? x;
+
             ReportingInfo reportingInfo;
             if (reportError)
             {
