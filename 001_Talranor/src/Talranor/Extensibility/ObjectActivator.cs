@@ -149,8 +149,12 @@ namespace Talranor.Extensibility
 				redirectedConstructors = newRedirectedConstructors;
 				typeCache = newTypeCache;
 
-				extensionAssembliesLoad.Remove(assemblyName);
-				assemblyCache.Remove(assemblyName);
+				var newExtensionAssembliesLoad = new KeyDictionary<string>(extensionAssembliesLoad);
+				newExtensionAssembliesLoad.Remove(assemblyName);
+				extensionAssembliesLoad = newExtensionAssembliesLoad;
+				var newAssemblyCache = new Dictionary<string, Assembly>(assemblyCache);
+				newAssemblyCache.Remove(assemblyName);
+				assemblyCache = newAssemblyCache;
 			}
 		}
 
@@ -373,10 +377,12 @@ namespace Talranor.Extensibility
 		{
 			string assemblyName = baseAssembly.GetName().Name;
 			if (!extensionAssembliesLoad.Contains(assemblyName)) {
-				lock (extensionAssembliesLoad) {
+				lock (typeof(ObjectActivator)) {
 					if (!extensionAssembliesLoad.Contains(assemblyName)) {
 						LoadExtensionsForBaseAssembly(baseAssembly);
-						extensionAssembliesLoad.Add(assemblyName);
+						var newExtensionAssembliesLoad = new KeyDictionary<string>(extensionAssembliesLoad);
+						newExtensionAssembliesLoad.Add(assemblyName);
+						extensionAssembliesLoad = newExtensionAssembliesLoad;
 					}
 				}
 			}
@@ -385,6 +391,7 @@ namespace Talranor.Extensibility
 		private static void LoadExtensionsForBaseAssembly(Assembly baseAssembly)
 		{
 			// Base (first look for constructors in base module)
+			var newBaseConstructors = new Dictionary<string, ConstructorInfo>(constructors);
 			foreach (Type type in baseAssembly.GetTypes()) {
 				if (type.IsClass) {
 					ConstructorInfo ctor = type.GetConstructor(constructorBindingFlags, null, Type.EmptyTypes, null);
@@ -392,10 +399,11 @@ namespace Talranor.Extensibility
 						// Every class in the base assembly with a parameterless constructor, of
 						// any visibility, is registered under its own name first. Extensions
 						// scanned afterwards can then overwrite those entries.
-						constructors[GetConstructorCacheName(type)] = ctor;
+						newBaseConstructors[GetConstructorCacheName(type)] = ctor;
 					}
 				}
 			}
+			constructors = newBaseConstructors;
 
 			// Extenders
 			string searchPath;
@@ -457,8 +465,12 @@ namespace Talranor.Extensibility
 								type.AssemblyQualifiedName,
 								existingConstructor.DeclaringType.AssemblyQualifiedName));
 						}
-						constructors[baseTypeName] = ctor;
-						redirectedConstructors[baseTypeName] = ctor;
+						var newConstructors = new Dictionary<string, ConstructorInfo>(constructors);
+						newConstructors[baseTypeName] = ctor;
+						constructors = newConstructors;
+						var newRedirectedConstructors = new Dictionary<string, ConstructorInfo>(redirectedConstructors);
+						newRedirectedConstructors[baseTypeName] = ctor;
+						redirectedConstructors = newRedirectedConstructors;
 					}
 				}
 			}
