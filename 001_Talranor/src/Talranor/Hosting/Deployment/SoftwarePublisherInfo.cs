@@ -202,6 +202,10 @@ namespace Talranor.Hosting.Deployment
 				{
 					throw new InvalidOperationException("Issuer.Publisher.Key is null.");
 				}
+				if(issuer.Data.Type == SoftwarePublisherCertificateType.Developer)
+				{
+					throw new InvalidOperationException("Issuer " + issuer.Data.Name + " is not allowed to issue certificates.");
+				}
 				// The issuer's key signs this certificate; the issuer itself is then checked
 				// recursively below, one level deeper.
 				signerKey = issuer.Data.key;
