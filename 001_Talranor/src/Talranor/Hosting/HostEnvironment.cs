@@ -50,11 +50,16 @@ namespace Talranor.Hosting
                 }
                 else
                 {
-                    StateChanged += (s, e) =>
+                    EventHandler handler = null;
+                    handler = (s, e) =>
                     {
                         if (ConfigurationReady)
+                        {
+                            StateChanged -= handler;
                             action();
+                        }
                     };
+                    StateChanged += handler;
                 }
             }
             else
