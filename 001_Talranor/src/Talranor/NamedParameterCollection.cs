@@ -91,15 +91,17 @@ namespace Talranor
         }
 
         /// <summary>
-        /// Removes the key from the dictionary only; the entry stays in the index list, so Count
-        /// and this[int] no longer agree afterwards, and the cached string is not cleared.
+        /// Removes the key from both the dictionary and the index list, and clears the cached
+        /// string.
         /// </summary>
         public string ExtractValue(string key)
         {
             if (namedParameters.ContainsKey(key))
             {
+                cachedToString = null;
                 NamedParameter np = namedParameters[key];
                 namedParameters.Remove(key);
+                namedParametersList.Remove(np);
                 return np.Value;
             }
             else
@@ -138,10 +140,9 @@ namespace Talranor
 
                 if (obj == null)
                 {
-                    // A missing value for a non-nullable value type falls to the else branch, and
-                    // SetValue with null on such a field leaves its default in place; a missing
-                    // reference-type value throws.
-                    if (!field.FieldType.IsValueType && Nullable.GetUnderlyingType(field.FieldType) == null)
+                    // A missing value for a non-nullable value type throws; a missing
+                    // reference-type or nullable value is set to null.
+                    if (field.FieldType.IsValueType && Nullable.GetUnderlyingType(field.FieldType) == null)
                         throw new InvalidOperationException("ValueType not set, usually happens when deploy");
                     else
                         field.SetValue(o, null);
