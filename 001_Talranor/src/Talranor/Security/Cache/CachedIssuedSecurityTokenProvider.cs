@@ -148,12 +148,18 @@ namespace Talranor.Security.Cache
         }
 
         /// <summary>
-        /// The finalizer closes the inner provider, so any exception it throws is raised on the
-        /// finalizer thread.
+        /// The finalizer aborts the inner provider without waiting, and any exception it throws is
+        /// kept off the finalizer thread.
         /// </summary>
         ~CachedIssuedSecurityTokenProvider()
         {
-            innerProvider.Close();
+            try
+            {
+                innerProvider.Abort();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public void Abort()
