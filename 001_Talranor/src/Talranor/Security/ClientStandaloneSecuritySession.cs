@@ -90,7 +90,7 @@ namespace Talranor.Security
 				var sdb = res.WindowsIntegrated;
 
 				securityDiscovery.SecurityTokenServiceAddress.AddressData = ReplaceHostName(securityDiscovery.SecurityTokenServiceAddress.AddressData, sts.Host);
-				WSHttpBinding binding = StandardBindings.CreateDefaultWSHttpWindowsIntegratedBinding();
+				WSHttpBinding binding = new Uri(securityDiscovery.SecurityTokenServiceAddress.AddressData).Scheme == "https" ? StandardBindings.CreateDefaultWSHttpsWindowsIntegratedBinding() : StandardBindings.CreateDefaultWSHttpWindowsIntegratedBinding();
 
 				SecurityBindingStandalone sb = new SecurityBindingStandalone(true, sdb.FederationMemberGuid, sdb.FederationMemberName, securityDiscovery.DirectoryServiceAddress, securityDiscovery.SecurityTokenServiceAddress, binding);
 
