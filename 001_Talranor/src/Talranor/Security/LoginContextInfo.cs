@@ -132,7 +132,7 @@ namespace Talranor.Security {
             info.hostAgent = request.UserAgent;
             info.additionalData = additionalInfo + "|";
             info.server = context.Server.MachineName;
-            info.deviceKey = authDeviceCookie;
+            info.deviceKey = authDeviceCookie ?? info.deviceKey;
             return info;
         }
 
