@@ -51,8 +51,7 @@ namespace Talranor.Security
 		/// <returns></returns>
 		public string GetValue(string name)
 		{
-			if (currentValues == null)
-				currentValues = info.Where(i => i.IsValidNow).GroupBy(i => i.Name).Select(g => g.First()).ToDictionary(i => i.Name);
+			currentValues = info.Where(i => i.IsValidNow).GroupBy(i => i.Name).Select(g => g.First()).ToDictionary(i => i.Name);
 
 			LoginTicketInfoItem item;
 			currentValues.TryGetValue(name, out item);
