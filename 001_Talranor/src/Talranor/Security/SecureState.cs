@@ -13,6 +13,7 @@ namespace Talranor.Security
     {
         static CacheStore encryptionCache = new CacheStore( true, 3600, false );
         static CacheStore decryptionCache = new CacheStore( true, 3600, false );
+        static CacheStore webEncryptionCache = new CacheStore( true, 3600, false );
 
         SecureState()
         {
@@ -62,7 +63,7 @@ namespace Talranor.Security
 
         public static string EncryptWeb( string state )
         {
-            string cachedValue = encryptionCache.Get( state ) as string;
+            string cachedValue = webEncryptionCache.Get( state ) as string;
 
             if( cachedValue != null ) return cachedValue;
 
@@ -82,7 +83,7 @@ namespace Talranor.Security
                 cachedValue = result.ToBase64StringWeb();
             }
 
-            encryptionCache.Set( state, cachedValue );
+            webEncryptionCache.Set( state, cachedValue );
 
             return cachedValue;
         }
