@@ -392,16 +392,16 @@ namespace Talranor.Services.Actions
                 result.WriteLine("SECURITY");
                 result.WriteLine("  Security binding available:  " + (securityBinding.IsAvailable).ToString());
                 result.WriteLine("");
-                result.WriteLine("  Configuration available:     " + securityConfigStatus.IsAvailable.ToString());
-                if (securityConfigStatus.IsAvailable)
+                result.WriteLine("  Configuration available:     " + (securityConfigStatus?.IsAvailable.ToString() ?? "Not supported by platform"));
+                if (securityConfigStatus?.IsAvailable == true)
                 {
                     result.WriteLine("  Configuration version:       " + securityConfigStatus.Version);
                     result.WriteLine("  Configuration last updated:  " + PresentationLogicServices.GetDateTimeString(securityConfigStatus.LastUpdated?.ToLocalTime()));
                     result.WriteLine("  Last checked successfully:   " + securityConfigStatus.LastSync?.ToLocalTime().ToString());
                 }
                 result.WriteLine("");
-                result.WriteLine("  OAuth authorization service: " + provider.PublicOAuthAuthorizationUrl?.ToString());
-                result.WriteLine("  OAuth token service:         " + provider.PublicOAuthTokenUrl?.ToString());
+                result.WriteLine("  OAuth authorization service: " + provider?.PublicOAuthAuthorizationUrl?.ToString());
+                result.WriteLine("  OAuth token service:         " + provider?.PublicOAuthTokenUrl?.ToString());
                 result.WriteLine("");
                 result.WriteLine("  Directory services:          " + securityBinding.DirectoryServiceAddress?.ToString());
                 result.WriteLine("  Security token service:      " + securityBinding.SecurityTokenServiceAddress?.ToString());
@@ -507,9 +507,9 @@ namespace Talranor.Services.Actions
             if (!SecurityServices.SecurityBindingIsAvailable)
             {
                 result.WriteErrorLine("Application instance has not been registered.");
-                result.WriteErrorLine("Please approve at: " + provider.GetInstallRedirectAddress());
+                result.WriteErrorLine("Please approve at: " + provider?.GetInstallRedirectAddress());
             }
-            result.WriteLine(provider.GetAppConfigInspection(millisecondsTimeout: 10_000));
+            result.WriteLine(provider?.GetAppConfigInspection(millisecondsTimeout: 10_000));
         }
 
 
@@ -524,7 +524,7 @@ namespace Talranor.Services.Actions
             if (!SecurityServices.SecurityBindingIsAvailable)
             {
                 result.WriteErrorLine("Application instance has not been registered.");
-                result.WriteErrorLine("Please approve at: " + provider.GetInstallRedirectAddress());
+                result.WriteErrorLine("Please approve at: " + provider?.GetInstallRedirectAddress());
                 return;
             }
 
