@@ -21,6 +21,8 @@ namespace Talranor.Services
 		private IdentityContextBehaviorAttribute(IdentityContextBehaviorAttribute clone)
 		{
 			this.Permissions = clone.Permissions;
+			this.RequireLocalIdentity = clone.RequireLocalIdentity;
+			this.RequireIdentityClass = clone.RequireIdentityClass;
 		}
 
 		#region IServiceBehavior Members
