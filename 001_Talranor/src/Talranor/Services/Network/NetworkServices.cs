@@ -160,7 +160,8 @@ namespace Talranor.Services.Network {
         }
         // Takes the first hextet of the compressed text form; for "::1"-style addresses with a
         // leading "::" the first non-empty group is used instead.
-        string prefix = address.ToString().Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries)[0];
+        string[] groups = address.ToString().Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+        string prefix = groups.Length > 0 ? groups[0] : string.Empty;
         // fc00:: - fc00:ffff:ffff:ffff:ffff:ffff:ffff:ffff
         if (prefix.Length >= 4 && prefix.Substring(0, 2) == "fc") {
           return true;
