@@ -103,8 +103,8 @@ namespace Talranor.Services
 
 			if (!isToDate && dateTime.Value.Day == 1) return GetPeriodDateString(dateTime);
 
-			// For 9999-12-31, AddDays(1) throws instead of returning a date.
-			if (isToDate && dateTime.Value.AddDays(1).Day == 1) return GetPeriodDateString(dateTime);
+			// A to-date on the last day of its month counts as a month boundary.
+			if (isToDate && dateTime.Value.Day == DateTime.DaysInMonth(dateTime.Value.Year, dateTime.Value.Month)) return GetPeriodDateString(dateTime);
 
 			return GetDateString(dateTime);
 		}
@@ -128,9 +128,8 @@ namespace Talranor.Services
 		{
 			try
 			{
-				// A six-digit input such as "202403" becomes "20-24-03". The split then takes "20"
-				// as the year, which fails the year check.
-				period = InsertDateNrHyphen(period);
+				// A six-digit input such as "202403" is read as year and month, "2024-03".
+				period = period != null && period.Length == 6 && period.All(char.IsDigit) ? period.Insert(4, "-") : InsertDateNrHyphen(period);
 				int year = int.Parse(period.Split(new char[] { '-' })[0]);
 				int month = int.Parse(period.Split(new char[] { '-' })[1]);
 				// This more specific message is swallowed by the catch below. The caller only ever
