@@ -30,6 +30,7 @@ namespace Talranor.Services
 		{
 			return new ServiceAddressInfo(this.FederationMemberGuid, this.ApplicationInstanceId, newAddressData, this.BindingSystemName, this.BindingDisplayName, this.CertificateData, this.KeyListData)
 			{
+				BindingConfiguration = this.BindingConfiguration,
 				keyList = this.keyList,
 				certificate = this.certificate
 			};
