@@ -217,6 +217,7 @@ namespace Talranor.Services
 				exception.Data["ErrorReportNumber"] = errorReport?.TrackingID;
 				if (exception.HelpLink == null && errorReport != null)
 					exception.HelpLink = errorReport.MesageUrl;
+				return (FaultException)exception;
 			}
 
 			return null;
