@@ -93,7 +93,7 @@ namespace Talranor.Services
 				else
 				{
 					DispatchOperation operation = operationContext.EndpointDispatcher.DispatchRuntime.Operations.FirstOrDefault(o => o.Action == action);
-					operationName = operation.Name;
+					operationName = operation?.Name ?? operationContext.EndpointDispatcher.DispatchRuntime.UnhandledDispatchOperation.Name;
 				}
 			}
 			catch (ObjectDisposedException)
