@@ -17,6 +17,11 @@ namespace Talranor.Sessions
 			{
 				this.disallowedRemotingTransfer = true;
 			}
+			else
+			{
+				this.changeSetId = info.GetInt64("changeSetId");
+			}
+			this.disposable = new DisposableObject(typeof(ChangeSetContext), false);
 		}
 
 		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
@@ -26,6 +31,10 @@ namespace Talranor.Sessions
 				// For transfers other than Clone, the type is written as a plain object, so no
 				// context data crosses the boundary.
 				info.SetType(typeof(Object));
+			}
+			else
+			{
+				info.AddValue("changeSetId", this.changeSetId);
 			}
 		}
 
