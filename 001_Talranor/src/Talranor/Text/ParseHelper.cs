@@ -49,21 +49,22 @@ namespace Talranor.Text
         }
 
         /// <summary>
-        /// A digit string too long for int passes IsInt and still throws OverflowException in
-        /// ParseInt.
+        /// A digit string too long for int passes IsInt and returns valueIfNoneInt.
         /// </summary>
         public static int ParseInt(string s, int valueIfNoneInt)
         {
-            if (ParseHelper.IsInt(s))
-                return ParseHelper.ParseInt(s);
+            int result;
+            if (ParseHelper.IsInt(s) && int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
+                return result;
             else
                 return valueIfNoneInt;
         }
 
         public static int? ParseIntNullable(string s)
         {
-            if (ParseHelper.IsInt(s))
-                return ParseHelper.ParseInt(s);
+            int result;
+            if (ParseHelper.IsInt(s) && int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
+                return result;
             else
                 return null;
         }
