@@ -28,7 +28,7 @@ namespace Talranor.Text
 		// Verified surrogate safe 2007-01-14.
     private const string numberPattern = @"^\s*[+-]{0,1}[\u00A0 0-9]*[.,]*[0-9]+\s*$";
     // Verified surrogate safe 2006-10-05
-		private const string emailPattern = @"[A-Za-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[A-Za-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[A-Za-z0-9](?:[A-Za-z0-9-]*[A-Za-z0-9])?\.)+[A-Za-z0-9](?:[A-Za-z0-9-]*[A-Za-z0-9])?";
+		private const string emailPattern = @"^[A-Za-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[A-Za-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[A-Za-z0-9](?:[A-Za-z0-9-]*[A-Za-z0-9])?\.)+[A-Za-z0-9](?:[A-Za-z0-9-]*[A-Za-z0-9])?$";
 		// Verified surrogate safe 2006-10-05
     private const string timePattern = @"^\s*(([0-1][0-9])|(2[0-3])):[0-5][0-9]\s*$";
     // Verified surrogate safe 2006-10-05
@@ -40,9 +40,9 @@ namespace Talranor.Text
     // Verified surrogate safe 2006-10-05
 		private const string orgRegistrationNumberPatternUnknown = @"^.+$";
     // Verified surrogate safe 2016-01-06
-    private const string phoneNumberPattern = @"^\+?[(]?\d{1,40}[)]?\s*([-\/( ]?\s*\d{1,40}\s*[)]?\s*){0,10}$";
+    private const string phoneNumberPattern = @"^\+?[(]?\d{1,40}[)]?\s*([-\/( ]?\s*\d{1,40}(?!\d)\s*[)]?\s*){0,10}$";
     // Verified surrogate safe 2006-10-05
-		private const string mobilePhoneNumerPattern = @"^\+?(([0-9]+)([\-\. ]?))*([0-9]+)$";
+		private const string mobilePhoneNumerPattern = @"^\+?[0-9]+([\-\. ][0-9]+)*$";
 		// Verified surrogate safe 2006-10-05
     private const string nameCharacters = ".";
     // Verified surrogate safe 2016-01-06
