@@ -45,7 +45,7 @@ namespace Talranor
 		public bool NextResult()
 		{
 			bool retval = this.reader.NextResult();
-			this.Populate(retval, false);
+			this.Populate(false, false);
 			return retval;
 		}
 	
