@@ -28,9 +28,9 @@ namespace Talranor
 
         public static string ToString(string xml)
         {
-            // '&amp;' is decoded first, so "&amp;lt;" becomes "&lt;" rather than "&lt;"'s decoded
+            // '&amp;' is decoded last, so "&amp;lt;" becomes "&lt;" rather than "&lt;"'s decoded
             // '<'; each pass is a single plain replacement.
-            return xml.Replace("&amp;", "&").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&apos;", "'").Replace("&quot;", "\"");
+            return xml.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&apos;", "'").Replace("&quot;", "\"").Replace("&amp;", "&");
         }
 
         public static string ToXmlUtc(System.DateTime utc)
