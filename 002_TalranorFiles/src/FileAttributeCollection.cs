@@ -62,6 +62,7 @@ namespace Talranor.Files
 					// Moves the later entries one slot left to close the gap.
 					Array.Copy(values, (i+1), values, i, (valuesCount-i-1)); 
 					valuesCount--;
+					i--;
 				}
 			}
 		}
