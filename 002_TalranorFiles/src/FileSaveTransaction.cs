@@ -29,9 +29,8 @@ namespace Talranor.Files
 
         public Task VoteCommitAsync()
         {
-            // Returns null rather than a finished task when no async vote callback was given, so
-            // awaiting this result would throw.
-            return this.voteCommitAsync?.Invoke(this);
+            // Returns a finished task when no async vote callback was given.
+            return this.voteCommitAsync?.Invoke(this) ?? Task.CompletedTask;
         }
 
         public void VoteCommit()
@@ -41,8 +40,8 @@ namespace Talranor.Files
 
         public Task CommitAsync()
         {
-            // Same as the vote: a missing async commit callback yields a null task.
-            return this.commitAsync?.Invoke(this);
+            // Same as the vote: a missing async commit callback yields a finished task.
+            return this.commitAsync?.Invoke(this) ?? Task.CompletedTask;
         }
 
         public void Commit()
