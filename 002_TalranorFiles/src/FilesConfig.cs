@@ -55,9 +55,9 @@ namespace Talranor.Files
             // Settings from a registered service entry take precedence over the section's provider
             // and port.
             var config = GenericDependencyConfiguration.GetConfiguration("miroto.files.service");
-            // Single throws when the Ports list has no "Remoting" entry or more than one; a null
-            // config or Ports list gives null instead.
-            var remotingPort = config?.Ports?.Where(i => i.ResourceKey == "Remoting").Single();
+            // SingleOrDefault throws when the Ports list has more than one "Remoting" entry; no
+            // entry, a null config or a null Ports list gives null instead.
+            var remotingPort = config?.Ports?.Where(i => i.ResourceKey == "Remoting").SingleOrDefault();
 
             // Provider order: CustomProvider, then the remoting machine name, then the section
             // attribute, then the standalone .string file; the first non-null wins.
