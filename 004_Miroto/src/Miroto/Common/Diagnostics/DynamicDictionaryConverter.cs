@@ -14,6 +14,11 @@ namespace Miroto.Common.Diagnostics
                 return null;
             }
 
+            if (context is IDictionary<string, string>)
+            {
+                return new Dictionary<string, string>((IDictionary<string, string>)context);
+            }
+
             Dictionary<string, string> output = new Dictionary<string, string>();
 
             // Only public instance properties are read; a property whose getter throws makes the
