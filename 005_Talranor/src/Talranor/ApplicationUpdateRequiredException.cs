@@ -10,7 +10,7 @@ namespace Talranor
   public class ApplicationUpdateRequiredException : Exception, ISerializable
   {
     /// <summary>
-    /// Both URIs are set only by the public constructor and exposed read-only. Either may be null,
+    /// Both URIs are set by the constructors and exposed read-only. Either may be null,
     /// since no check is made.
     /// </summary>
     private Uri updateDownloadUri;
@@ -21,7 +21,14 @@ namespace Talranor
     /// </summary>
     protected ApplicationUpdateRequiredException(SerializationInfo info, StreamingContext context)
       : base(info, context)
-    { }
+    {
+      // Data written before these entries existed has neither; the URIs then stay null.
+      foreach (SerializationEntry entry in info)
+      {
+        if (entry.Name == "UpdateDownloadUri") this.updateDownloadUri = entry.Value as Uri;
+        else if (entry.Name == "UpdateInformationUri") this.updateInformationUri = entry.Value as Uri;
+      }
+    }
 
     /// <summary>
     /// Initializes a new instance of the <see cref="ApplicationUpdateRequiredException"/> class.
@@ -48,8 +55,10 @@ namespace Talranor
     /// </exception>
     public override void GetObjectData(SerializationInfo info, StreamingContext context)
     {
-      // Only base exception state is written here.
+      // Base exception state is written first, then both URIs.
       base.GetObjectData(info, context);
+      info.AddValue("UpdateDownloadUri", updateDownloadUri, typeof(Uri));
+      info.AddValue("UpdateInformationUri", updateInformationUri, typeof(Uri));
     }
 
     /// <summary>
