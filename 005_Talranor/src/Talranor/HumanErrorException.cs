@@ -14,7 +14,19 @@ namespace Talranor
     /// </summary>
     protected HumanErrorException(SerializationInfo info, StreamingContext context)
       : base(info, context)
-    { }
+    {
+      tip = ReadString(info, "HumanErrorException.Tip");
+      title = ReadString(info, "HumanErrorException.Title");
+      errorReportNumber = ReadString(info, "HumanErrorException.ErrorReportNumber");
+      ErrorCode = ReadString(info, "HumanErrorException.ErrorCode");
+    }
+
+    internal static string ReadString(SerializationInfo info, string name)
+    {
+      foreach (SerializationEntry entry in info)
+        if (entry.Name == name) return entry.Value as string;
+      return null;
+    }
 
     /// <summary>
     /// Initializes a new instance of the <see cref="HumanErrorException"/> class.
@@ -98,9 +110,13 @@ namespace Talranor
     /// </exception>
     public override void GetObjectData(SerializationInfo info, StreamingContext context)
     {
-      // Only base exception state is written. FieldViolationException calls this first and then
+      // Base exception state and this class's values are written. FieldViolationException calls this first and then
       // adds its own value.
       base.GetObjectData(info, context);
+      info.AddValue("HumanErrorException.Tip", tip);
+      info.AddValue("HumanErrorException.Title", title);
+      info.AddValue("HumanErrorException.ErrorReportNumber", errorReportNumber);
+      info.AddValue("HumanErrorException.ErrorCode", ErrorCode);
     }
   }
 }
