@@ -62,12 +62,12 @@ namespace Miroto.Common.Security.Authorization
         }
 
         /// <summary>
-        /// The key covers only Source and TargetResource, so options that differ only in
-        /// SelfIssuedTokenAudience share a cache entry.
+        /// The key covers Source, SelfIssuedTokenAudience and TargetResource, so options that
+        /// differ only in SelfIssuedTokenAudience get separate cache entries.
         /// </summary>
         public string GetCacheKey()
         {
-            return $"{this.Source}\n{this.TargetResource}";
+            return $"{this.Source}\n{this.SelfIssuedTokenAudience}\n{this.TargetResource}";
         }
     }
 }
