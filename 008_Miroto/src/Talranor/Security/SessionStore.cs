@@ -252,8 +252,7 @@ namespace Talranor.Security
                     this.timeStamp = DateTime.UtcNow.Ticks;
                 }
 
-                object state = this.state;
-                this.state = null;
+                object state = System.Threading.Interlocked.Exchange(ref this.state, null);
 
                 return state;
             }
