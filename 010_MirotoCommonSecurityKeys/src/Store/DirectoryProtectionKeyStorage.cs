@@ -90,6 +90,7 @@ namespace Miroto.Common.Security.Keys.Store
                     | NotifyFilters.Security
                     };
                     watcher.Changed += (sender, args) => FileChangedHandler();
+                    watcher.Created += (sender, args) => FileChangedHandler();
                     watcher.Deleted += (sender, args) => FileChangedHandler();
                     watcher.Renamed += (sender, args) => FileChangedHandler();
                     watcher.Error += (sender, args) => FileChangedHandler();
