@@ -72,7 +72,7 @@ namespace Miroto.Common.Security.Keys.Transport
 			// concurrently.
 			var resolve = this.cachedResolve;
 
-			if (this.cachedResolve==null || this.cachedResolve.NextChange<now)
+			if (resolve==null || resolve.NextChange<now)
 			{
 				lock (this)
 				{
