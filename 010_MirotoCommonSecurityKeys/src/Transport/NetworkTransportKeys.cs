@@ -65,7 +65,7 @@ namespace Miroto.Common.Security.Keys.Transport
 			// Read once so a concurrent cache clear cannot yield null after the check.
 			var resolve = this.cachedResolve;
 
-			if (this.cachedResolve==null || this.cachedResolve.NextChange<now)
+			if (resolve==null || resolve.NextChange<now)
 			{
 				lock (this)
 				{
