@@ -19,10 +19,11 @@ namespace Miroto.Data
         {   
             if (value != null)
             {
-                // Takes the second segment of the writer path, so a value at the root or whose
-                // path has no dot throws; for "[0].Start" or "Item.Start" the field name is
-                // "Start".
-                string FieldName = writer.Path.Split('.')[1];
+                // Takes the last segment of the writer path, so a value at the root or whose
+                // path has no dot throws; for "[0].Start", "Item.Start" or "Item.Sub.Start" the
+                // field name is "Start".
+                string[] PathSegments = writer.Path.Split('.');
+                string FieldName = PathSegments[Math.Max(1, PathSegments.Length - 1)];
                 if (_ToDate != null && _ToDate.Contains(FieldName))
                 {
                     // The cast throws if a field named in either list holds something other than a
