@@ -117,7 +117,7 @@ namespace Miroto.Data
                         {
                             Type propType = prop.PropertyType;
                             //check if this is an IEnumerable
-                            Type[] args = prop.PropertyType.BaseType.GetGenericArguments();
+                            Type[] args = GetEnumerableArguments(propType);
                             if (args.Length > 0)
                                 propType = args[0];
 
@@ -131,7 +131,7 @@ namespace Miroto.Data
                         newList.Add(prop);
                         Type propType = prop.PropertyType;
                         //check if this is an IEnumerable
-                        Type[] args = prop.PropertyType.BaseType.GetGenericArguments();
+                        Type[] args = GetEnumerableArguments(propType);
                         if (args.Length > 0)
                             propType = args[0];
 
@@ -167,6 +167,16 @@ namespace Miroto.Data
                 }
             }
             return props;
+        }
+
+        /// <summary>
+        /// The generic arguments of the IEnumerable that the type is or implements, so a list,
+        /// array or list interface gives its item type; otherwise those of its base type.
+        /// </summary>
+        private static Type[] GetEnumerableArguments(Type type)
+        {
+            Type enumerable = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IEnumerable<>) ? type : type.GetInterface("IEnumerable`1");
+            return enumerable?.GetGenericArguments() ?? type.BaseType?.GetGenericArguments() ?? Type.EmptyTypes;
         }
     }
 
