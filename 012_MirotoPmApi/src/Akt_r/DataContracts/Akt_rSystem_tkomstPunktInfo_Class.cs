@@ -38,6 +38,7 @@ namespace Miroto.Pm.Api.Aktör.DataContracts
     /// <summary>
     /// Eventuell konfiguration för åtkomstpunkten.
     /// </summary>
+    [DataMember]
     public AktörSystemÅtkomstKonfigInfo Konfig { get; set; }
   }
 }
