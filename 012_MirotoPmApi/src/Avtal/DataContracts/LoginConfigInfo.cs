@@ -9,16 +9,22 @@ namespace Miroto.Pm.Api.Avtal.DataContracts
     [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
     public class LoginConfigInfo
     {
+        [DataMember]
         public string LocalDisplayName { get; set; }
 
+        [DataMember]
         public string LocalOrganisationDisplayName { get; set; }
 
+        [DataMember]
         public string LocalOrganisationWebAddress { get; set; }
 
+        [DataMember]
         public string LocalRealm { get; set; }
 
+        [DataMember]
         public string LocalFederationMemberGuid { get; set; }
 
+        [DataMember]
         public List<LoginRoleInfo> Role { get; set; }
     }
 }
