@@ -121,7 +121,7 @@ namespace Miroto.Pm.Api.Core.DataContracts.Modell {
     /// När denna är genererad, vilken rad genererade den då
     /// </summary>
     [DataMember]
-    public int? GeneratorIndex { get; }
+    public int? GeneratorIndex { get; private set; }
 
     /// <summary>
     /// XOR of the members' hashes, masked to non-negative. Generator contributes through its own
