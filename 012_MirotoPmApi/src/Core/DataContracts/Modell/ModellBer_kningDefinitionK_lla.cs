@@ -38,13 +38,13 @@ namespace Miroto.Pm.Api.Core.DataContracts.Modell {
     /// Uttalens längd
     /// </summary>
     [DataMember]
-    public int Längd { get; }
+    public int Längd { get; private set; }
 
     /// <summary>
     /// Utdrag från definitionens text
     /// </summary>
     [DataMember]
-    public ModellBeräkningDefinitionKällaUppdrag Utdrag { get; }
+    public ModellBeräkningDefinitionKällaUppdrag Utdrag { get; private set; }
 
     /// <summary>
     /// Definitionsfelkällan på en strängrepresentativ form.
