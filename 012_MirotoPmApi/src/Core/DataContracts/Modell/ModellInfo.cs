@@ -69,7 +69,7 @@ namespace Miroto.Pm.Api.Core.DataContracts.Modell
 			{
 				// Elementet finns inte i modellen.
 				// Skapa ett element med tillhörande fält där värdet ska kunna extraheras.
-				modellElement = new ModellElementInfo();
+				modellElement = new ModellElementInfo { Referensnamn = namn };
 				this.Element.Add(modellElement);
 				// Keeps the cached index in step with Element, because the index is built only
 				// once.
