@@ -14,8 +14,9 @@ namespace Miroto.Pm.Api.Core.DataContracts.Modell
         { }
 
         /// <summary>
-        /// This has no DataMember, so it is never serialized and stays null on the receiving side.
+        /// The id of an existing link to change.
         /// </summary>
+        [DataMember]
         public int? ModellElementLänkId { get; set; }
 
         [DataMember]
