@@ -20,6 +20,7 @@ namespace Miroto.Pm.Api.Ekonomi.DataContracts.Egenskap
         /// <summary>
         /// Datatyp ska hämtas.
         /// </summary>
+        [DataMember]
         public bool HämtaDataTyp { get; set; }
 
         /// <summary>
