@@ -9,8 +9,9 @@ namespace Miroto.Pm.Api.Ekonomi.DataContracts.Pris
 	{
 
 		/// <summary>
-		/// Without DataMember this property is not part of the serialized contract.
+		/// The error message, serialized as part of the contract.
 		/// </summary>
+		[DataMember]
 		public ChangeString Meddelande { get; set; }
 
 	}
