@@ -10,8 +10,9 @@ namespace Miroto.Pm.Api.Ekonomi.DataContracts.Pris
 	{
 
 		/// <summary>
-		/// Without DataMember this property is not part of the serialized contract.
+		/// Id of the saved model.
 		/// </summary>
+		[DataMember]
 		public Nullable<int> ModellId { get;set; }
 
 	}
