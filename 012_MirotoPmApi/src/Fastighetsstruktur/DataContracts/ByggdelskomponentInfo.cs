@@ -122,14 +122,23 @@ namespace Miroto.Pm.Api.Fastighetsstruktur.DataContracts
     [DataContract(Namespace = "http://schemas.miroto.se/x1/pm/fastighet/ws/1")]
     public class NodKlassPrisLeverantörInfo
     {
+        [DataMember]
         public int NodKlassPrisLeverantörId { get; set; }
+        [DataMember]
         public int NodKlassId { get; set; }
+        [DataMember]
         public long AktörId { get; set; }
+        [DataMember]
         public DateTime Fom { get; set; }
+        [DataMember]
         public DateTime Tom { get; set; }
+        [DataMember]
         public decimal LeverantörPris { get; set; }
+        [DataMember]
         public decimal KundPris { get; set; }
+        [DataMember]
         public int EnhetId { get; set; }
+        [DataMember]
         public string Notering { get; set; }
     }
 
