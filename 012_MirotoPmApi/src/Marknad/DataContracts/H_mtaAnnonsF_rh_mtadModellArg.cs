@@ -9,6 +9,7 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
   [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
   public class HämtaAnnonsFörhämtadModellArg
   {
+    [DataMember]
     public List<long> Id { get; set; }
   }
 }
