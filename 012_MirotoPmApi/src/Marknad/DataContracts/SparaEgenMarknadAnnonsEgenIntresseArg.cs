@@ -49,10 +49,15 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
   [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
   public class SparaEgenMarknadAnnonsIntresseArgKontakt
   {
+    [DataMember]
     public int MarknadIntresseKontaktId { get; set; }
+    [DataMember]
     public string Namn { get; set; }
+    [DataMember]
     public string Mobil { get; set; }
+    [DataMember]
     public string Telefon { get; set; }
+    [DataMember]
     public string Epost { get; set; }
 
     /// <summary>
@@ -75,10 +80,15 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
   [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
   public class SparaMarknadAnnonsIntresseArgKontakt
   {
+    [DataMember]
     public int MarknadIntresseKontaktId { get; set; }
+    [DataMember]
     public string Namn { get; set; }
+    [DataMember]
     public string Mobil { get; set; }
+    [DataMember]
     public string Telefon { get; set; }
+    [DataMember]
     public string Epost { get; set; }
   }
 
