@@ -177,9 +177,9 @@ public class ÄrendeMallÅterkommandeTillfälleInfo
     public ÄrendeMallÅterkommandeInfo ÄrendeMallÅterkommande { get; set; }
 
     /// <summary>
-    /// This property has no DataMember, so the DataContractSerializer never sends it and clients
-    /// always see null.
+    /// Id of the case the occurrence is linked to, or null when it has none.
     /// </summary>
+    [DataMember]
     public long? ÄrendeId { get; set; }
 
     [DataMember]
