@@ -5,6 +5,7 @@ namespace Miroto.Pm.Api.Ärende.DataContracts {
     /// <summary>
     /// Representerar typen av argumentinformation som skickas till SparaÄrendeRadAvrapportera.
     /// </summary>
+    [DataContract]
     public class SparaÄrendeRadArgAvrapportera
     {
 
