@@ -8,6 +8,7 @@ namespace Miroto.Pm.Api.Ärende.DataContracts
     /// Reference to an incoming invoice for a case row. Members left at their default are omitted
     /// from the message.
     /// </summary>
+    [DataContract]
     public class SparaÄrendeRadArgFakturaIngåendeReferens
     {
         [DataMember(EmitDefaultValue = false)] public int? Id { get; set; }
