@@ -62,8 +62,8 @@ namespace Miroto.Pm.Api.Ärende.DataContracts
             {
                 ÄrendeRadPrisId = new ChangeNullableInt { Värde = prisInfo.ÄrendeRadPrisId },
                 RabattPrisdelPrisId = new ChangeNullableLong { Värde = prisInfo.Pris?.PrisdelPrisId },
-                RabattBeloppUträknat = new ChangeNullableDecimal { Värde = prisInfo.RabattBeloppUträknat ?? prisInfo.Pris.Belopp },
-                Fom = new ChangeNullableDateTime { Värde = prisInfo.Pris.Fom }
+                RabattBeloppUträknat = new ChangeNullableDecimal { Värde = prisInfo.RabattBeloppUträknat ?? prisInfo.Pris?.Belopp },
+                Fom = new ChangeNullableDateTime { Värde = prisInfo.Pris?.Fom }
             }; 
         }
         #endregion
