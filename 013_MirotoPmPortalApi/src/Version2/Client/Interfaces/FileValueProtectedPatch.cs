@@ -25,6 +25,8 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
                     content = f.content?.value,
                     contentFilesId = f.contentFilesId?.value,
                     expiryReferenceId = f.expiryReferenceId?.value,
+                    expiryDate = f.expiryDate?.value,
+                    fileName = f.fileName?.value,
                     uploaded = f.uploaded?.value,
 
                 }).ToList();
