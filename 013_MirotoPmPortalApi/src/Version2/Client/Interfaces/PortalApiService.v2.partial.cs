@@ -658,7 +658,7 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
         public List<string> sizeRoomsDisplayName { get; set; }
     }
 
-    [Route("/v2/contracts{id}", "PATCH")]
+    [Route("/v2/contracts/{id}", "PATCH")]
     public class ContractsItemPatch : IReturn<ContractsItemPatchResult>
     {
         public string id { get; set; }
