@@ -10,7 +10,13 @@ namespace Miroto
   [Serializable()]
   public class MachineErrorException : Exception, ISerializable
   {
-    protected MachineErrorException(SerializationInfo info, StreamingContext context) : base (info, context) { }
+    protected MachineErrorException(SerializationInfo info, StreamingContext context) : base (info, context)
+    {
+      tip = Talranor.HumanErrorException.ReadString(info, "MachineErrorException.Tip");
+      title = Talranor.HumanErrorException.ReadString(info, "MachineErrorException.Title");
+      errorReportNumber = Talranor.HumanErrorException.ReadString(info, "MachineErrorException.ErrorReportNumber");
+      ErrorCode = Talranor.HumanErrorException.ReadString(info, "MachineErrorException.ErrorCode");
+    }
     public MachineErrorException() { }
     public MachineErrorException(string message) : base(message) { }
     public MachineErrorException(string message, Exception inner) : base(message, inner) { }
@@ -27,7 +33,14 @@ namespace Miroto
     public string Title { get { return title; } }
     string errorReportNumber;
     public string ErrorReportNumber { get { return errorReportNumber; } set { errorReportNumber = value; } }
-    public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
+    public override void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+      base.GetObjectData(info, context);
+      info.AddValue("MachineErrorException.Tip", tip);
+      info.AddValue("MachineErrorException.Title", title);
+      info.AddValue("MachineErrorException.ErrorReportNumber", errorReportNumber);
+      info.AddValue("MachineErrorException.ErrorCode", ErrorCode);
+    }
     public string ErrorCode { get; set; }
   }
 }
