@@ -21,6 +21,9 @@ namespace Miroto
         protected ExchangeErrorException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            tip = Talranor.HumanErrorException.ReadString(info, "ExchangeErrorException.Tip");
+            title = Talranor.HumanErrorException.ReadString(info, "ExchangeErrorException.Title");
+            errorReportNumber = Talranor.HumanErrorException.ReadString(info, "ExchangeErrorException.ErrorReportNumber");
         }
 
         public ExchangeErrorException(string message)
@@ -72,12 +75,14 @@ namespace Miroto
         }
 
         /// <summary>
-        /// Only the base Exception data is written, so Tip, Title and ErrorReportNumber are null
-        /// after deserialization.
+        /// The base Exception data is written, then Tip, Title and ErrorReportNumber.
         /// </summary>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {           
             base.GetObjectData(info, context);
+            info.AddValue("ExchangeErrorException.Tip", tip);
+            info.AddValue("ExchangeErrorException.Title", title);
+            info.AddValue("ExchangeErrorException.ErrorReportNumber", errorReportNumber);
         }
     }
 }
