@@ -10,7 +10,17 @@ namespace Talranor
   public class ServiceUnavailableException : Exception
   {
     public ServiceUnavailableException(string message) : base(message) { }
-    protected ServiceUnavailableException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    protected ServiceUnavailableException(SerializationInfo info, StreamingContext context) : base(info, context)
+    {
+      ErrorCode = HumanErrorException.ReadString(info, "ServiceUnavailableException.ErrorCode");
+      ErrorReportNumber = HumanErrorException.ReadString(info, "ServiceUnavailableException.ErrorReportNumber");
+    }
+    public override void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+      base.GetObjectData(info, context);
+      info.AddValue("ServiceUnavailableException.ErrorCode", ErrorCode);
+      info.AddValue("ServiceUnavailableException.ErrorReportNumber", ErrorReportNumber);
+    }
     public string ErrorCode { get; set; }
     public string ErrorReportNumber { get; set; }
   }
