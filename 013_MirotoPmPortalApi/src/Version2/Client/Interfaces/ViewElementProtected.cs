@@ -39,7 +39,7 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
 		}
 
 		public async Task CleanUpAsync() {
-			foreach (var element in this.elements.ToList()) {
+			foreach (var element in this.elements?.ToList() ?? Enumerable.Empty<ElementProtected>()) {
 				if (element.temporary < DateTime.UtcNow.AddMinutes(-20))
 					this.elements.Remove(element);
 				else
