@@ -19,7 +19,7 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
 		public Dictionary<string, ViewElementProtected> views { get; set; }
 
 		public async Task CleanUpAsync() {
-			foreach (var view in this.views.ToList()) {
+			foreach (var view in this.views?.ToList() ?? Enumerable.Empty<KeyValuePair<string, ViewElementProtected>>()) {
 				if (view.Value.temporary < DateTime.UtcNow.AddMinutes(-20)) {
 					this.views.Remove(view.Key);
 				} else {
