@@ -67,8 +67,8 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
 	}
 	
 	/// <summary>
-	/// Marked DataContract but no property has DataMember, so the data contract serializer sends
-	/// none of these values; the same holds for the three other check status classes below.
+	/// Credit check status of one actor on an interest; the three other check status classes
+	/// below follow it.
 	/// </summary>
 	[DataContract(Namespace = "http://schemas.miroto.se/x1/pm/fastighet/ws/1")]
 	public class MarknadIntresseAktörKreditKontrollStatus
@@ -77,26 +77,35 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
 		{
 		}
 
+		[DataMember]
 		public long? AktörId { get; set; }
 
 		/// <summary>
 		/// Null means no approval decision has been reached, separate from Fel, which reports an
 		/// error during the check.
 		/// </summary>
+		[DataMember]
 		public bool? Godkänd { get; set; }
 
+		[DataMember]
 		public bool Fel { get; set; }
 
+		[DataMember]
 		public string Felmeddelande { get; set; }
 
+		[DataMember]
 		public string FelRapportNummer { get; set; }
 		
+		[DataMember]
 		public long MarknadIntressentAktörId { get; set; }
 		
+		[DataMember]
 		public long? KreditkontrollId { get; set; }
 
+		[DataMember]
 		public short? KreditkontrollResultatTypId { get; set; }
 
+		[DataMember]
 		public string StatusText { get; set; }
 	}
 
@@ -108,12 +117,16 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
 
 		}
 
+		[DataMember]
 		public long? KreditKontrollId { get; set; }
 
+		[DataMember]
 		public short? KreditkontrollResultattypId { get; set; }
 
+		[DataMember]
 		public bool? Godkänd { get; set; }
 
+		[DataMember]
 		public string StatusText { get; set; }
 	}
 
@@ -125,14 +138,19 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
 			
 		}
 		
+		[DataMember]
 		public long? AktörId { get; set; }
 
+		[DataMember]
 		public bool? Godkänd { get; set; }
 
+		[DataMember]
 		public bool? Fel { get; set; }
 
+		[DataMember]
 		public string Felmeddelande { get; set; }
 
+		[DataMember]
 		public string FelRapportNummer { get; set; }
 		
 	}
@@ -144,17 +162,22 @@ namespace Miroto.Pm.Api.Marknad.DataContracts
 		{
 		}
 
+		[DataMember]
 		public bool? Godkänd { get; set; }
 
+		[DataMember]
 		public bool? Fel { get; set; }
 
+		[DataMember]
 		public string Felmeddelande { get; set; }
 
+		[DataMember]
 		public string FelRapportNummer { get; set; }
 		
 		/// <summary>
 		/// One entry per actor on the application; Godkänd above summarises them.
 		/// </summary>
+		[DataMember]
 		public MarknadIntresseAktörKreditKontrollStatus[] AktörLista { get; set; }
 	}
 
