@@ -9,13 +9,15 @@ namespace Miroto.Pm.Api.Core.DataContracts.Modell
 	public class SparaSigneringDepositionInfo
 	{
 		/// <summary>
-		/// Neither member carries a DataMember attribute.
+		/// Fakturans id.
 		/// </summary>
+		[DataMember]
 		public int? fakturaId { get; set; }
 
 		/// <summary>
 		/// Markera signering som klar.
 		/// </summary>
+		[DataMember]
 		public bool SigneringKlarMarkerad { get; set; }
 	}
 
