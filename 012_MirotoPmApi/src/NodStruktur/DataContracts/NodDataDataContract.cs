@@ -362,9 +362,9 @@ namespace Miroto.Pm.Api.NodStruktur.DataContracts
     }
 
     /// <summary>
-    /// No DataContract attribute, so the DataMember attributes here only take effect if a contract
-    /// attribute is applied elsewhere; otherwise all public members are serialized.
+    /// Fastighet
     /// </summary>
+    [DataContract]
     public class NodInfoDataFastighet
     {
         [DataMember(EmitDefaultValue = false)]
