@@ -6,6 +6,7 @@ namespace Miroto.Pm.Api.NodStruktur.DataContracts
     /// <summary>
     /// Avtal
     /// </summary>
+    [DataContract]
     public class NodInfoDataAvtal
     {
         /// <summary>
