@@ -4,6 +4,7 @@ namespace Miroto.Pm.Api.Core.DataContracts.Modell {
   /// Uppdrag från en definition för att göra ett utdrag och markera ett parti.
   /// <para>Utdraget kortas till en lämplig längd.</para>
   /// </summary>
+  [System.Runtime.Serialization.DataContract]
   public class ModellBeräkningDefinitionKällaUppdrag {
     /// <summary>
     /// Maximalt antal tecken som ska visas före markeringen
