@@ -35,5 +35,13 @@ namespace Backend.Tests
             Assert.Contains("Command get-t is an ambiguous action reference", Assert.Throws<HumanErrorException>(() => Run("get-t")).Message);
             Assert.Equal("Command nothing is not supported.", Assert.Throws<NotSupportedException>(() => Run("nothing")).Message);
         }
+
+        [Fact]
+        public void ArgumentsSplitOnSpacesAndAnUnclosedQuoteRunsToTheEnd()
+        {
+            Assert.Equal(new[] { "a", "b c", "d" }, ConsoleRuntime.ParseArguments("a \"b c\" d"));
+            Assert.Equal(new[] { "echo", "a b" }, ConsoleRuntime.ParseArguments("echo \"a b"));
+            Assert.Equal(new[] { "a", "" }, ConsoleRuntime.ParseArguments("a \""));
+        }
     }
 }

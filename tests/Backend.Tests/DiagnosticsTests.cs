@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Miroto.Common.Diagnostics;
@@ -43,6 +44,24 @@ namespace Backend.Tests
                 DiagnosticsContext.SetRayId("ray-2");
             });
             Assert.Equal("ray-1", DiagnosticsContext.GetRayId());
+        }
+
+        [Fact]
+        public void APriorityLineWithAContextIsWritten()
+        {
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Debugging.WriteLine(FaultPriority.Normal, "line with context", null, new Dictionary<string, string> { { "order", "1" } });
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Contains("line with context", output.ToString());
         }
     }
 }

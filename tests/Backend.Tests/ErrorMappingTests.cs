@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Net;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using Miroto;
 using Miroto.Common.Api.ErrorHandling;
@@ -66,6 +68,36 @@ namespace Backend.Tests
             Assert.Equal(HttpStatusCode.InternalServerError, other.HttpStatus);
             Assert.EndsWith("Felrapport: R4", other.Error.Title);
             Assert.Null(ErrorTranslator.Default.ToException(other.Error));
+        }
+
+        [Fact]
+        public void AnAggregateOnTheBorderShowsTheMessageOfTheExceptionItHolds()
+        {
+            var fault = ExceptionServices.ProcessFaultExceptionOnBorder(new AggregateException(new HumanErrorException("Fel i indata")), false);
+
+            Assert.Equal("Fel i indata", fault.Detail.DisplayMessage);
+        }
+
+        private static T CrossABoundary<T>(T exception) where T : Exception
+        {
+            var formatter = new BinaryFormatter();
+            var stream = new MemoryStream();
+            formatter.Serialize(stream, exception);
+            stream.Position = 0;
+            return (T)formatter.Deserialize(stream);
+        }
+
+        [Fact]
+        public void ExceptionsKeepTheirOwnValuesAcrossABoundary()
+        {
+            var human = CrossABoundary(new HumanErrorException("Fel i indata", null, "Försök igen", "Fel") { ErrorCode = "Input", ErrorReportNumber = "R1" });
+            Assert.Equal(("Fel i indata", "Försök igen", "Fel", "Input", "R1"), (human.Message, human.Tip, human.Title, human.ErrorCode, human.ErrorReportNumber));
+
+            var machine = CrossABoundary(new MachineErrorException("Broken", null, "tip", "title") { ErrorCode = "E1" });
+            Assert.Equal(("tip", "title", "E1"), (machine.Tip, machine.Title, machine.ErrorCode));
+
+            var update = CrossABoundary(new ApplicationUpdateRequiredException("App", new Uri("http://localhost/app"), null));
+            Assert.Equal(new Uri("http://localhost/app"), update.UpdateDownloadUri);
         }
     }
 }

@@ -188,5 +188,20 @@ namespace Backend.Tests
         {
             Assert.Throws<InvalidOperationException>(() => FileServices.ReadAllBytesCached(long.MaxValue));
         }
+
+        [Fact]
+        public void RemovingAnAttributeValueRemovesEachCopyOfIt()
+        {
+            var attributes = new FileAttributeCollection();
+            var tag = new FileAttributeType(1, "Tagg", "Tag", new FileAttributeDataType(1, "String"));
+            attributes.Add(tag, "x");
+            attributes.Add(tag, "x");
+            attributes.Add(tag, "y");
+
+            attributes.Remove("Tag", "x");
+
+            Assert.Equal(1, attributes.Count);
+            Assert.Equal("y", attributes.GetValue("Tag"));
+        }
     }
 }

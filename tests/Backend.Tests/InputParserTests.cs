@@ -1,3 +1,6 @@
+using System;
+using System.Threading.Tasks;
+using Talranor.Services;
 using Talranor.Text;
 using Xunit;
 
@@ -23,6 +26,29 @@ namespace Backend.Tests
         public void VerifyRegistrationNumberChecksEachFormatsRules(string number, RegistrationNumberFormat format, RegistrationNumberVerificationResultType expected)
         {
             Assert.Equal(expected, InputParser.VerifyRegistrationNumber(number, format).Type);
+        }
+
+        [Fact]
+        public void EmailAndPhoneChecksMatchTheWholeTextAndAnswerAtOnce()
+        {
+            Assert.True(RegularExpression.IsValidEmail("anna@example.se"));
+            Assert.False(RegularExpression.IsValidEmail("mail anna@example.se now"));
+            Assert.True(RegularExpression.IsValidMobilePhoneNumber("070-123 45 67"));
+            Assert.True(RegularExpression.IsValidPhoneNumber("(08) 123-45-67"));
+            string digits = new string('1', 40) + "x";
+            var check = Task.Run(() => RegularExpression.IsValidMobilePhoneNumber(digits) || RegularExpression.IsValidPhoneNumber(digits));
+            Assert.True(check.Wait(TimeSpan.FromSeconds(5)));
+            Assert.False(check.Result);
+        }
+
+        [Fact]
+        public void NumbersAndPeriodsParseOrGiveTheirFallback()
+        {
+            Assert.Equal(42, ParseHelper.ParseInt("42", -1));
+            Assert.Equal(-1, ParseHelper.ParseInt("12345678901", -1));
+            Assert.Null(ParseHelper.ParseIntNullable("12345678901"));
+            Assert.Equal(new DateTime(2024, 3, 1), PresentationLogicServices.GetPeriodDateFromString("202403"));
+            Assert.Null(PresentationLogicServices.GetDateStringDateWhenNeeded(new DateTime(9999, 12, 31), true));
         }
     }
 }

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Threading;
+using Miroto.Pm.Api.Avtal.DataContracts;
 using Miroto.Pm.Api.Core.DataContracts.Modell;
 using Miroto.Pm.Api.Felhantering;
 using Miroto.Pm.Api.Grund.DataContracts;
@@ -202,6 +205,46 @@ namespace Backend.Tests
             public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
             public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
             public void Validate(ServiceEndpoint endpoint) { }
+        }
+
+        [Fact]
+        public void DiscountOfARowWithoutABasePriceIsSavedWithoutADate()
+        {
+            var arg = SparaÄrendeRadArg.SkapaFrån(new ÄrendeRadInfo
+            {
+                ÄrendeRadId = 12,
+                Status = new ÄrendeRadStatusInfo { Inkommen = new DateTime(2024, 3, 1) },
+                Avser = new ÄrendeRadAvserInfo { Nodstig = new[] { new ÄrendeRadAvserNodStigDelInfo { Ordning = 0, Nod = new NodInfo { NodId = 5 } } } },
+                Rabatt = new ÄrendeRadPrisInfo { ÄrendeRadPrisId = 3, RabattBeloppUträknat = 50 },
+            });
+
+            Assert.Equal(50, arg.Rabatt.RabattBeloppUträknat.Värde);
+            Assert.Null(arg.Rabatt.Fom.Värde);
+        }
+
+        private static T ThroughTheSerializer<T>(T contract)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, contract);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
+        }
+
+        [Fact]
+        public void ContractsCarryTheirMembersThroughTheSerializer()
+        {
+            var config = ThroughTheSerializer(new LoginConfigInfo
+            {
+                LocalRealm = "realm",
+                Role = new List<LoginRoleInfo> { new LoginRoleInfo { RoleId = 1, Login = new List<LoginLoginInfo> { new LoginLoginInfo { Id = 7, Name = "anna" } } } },
+            });
+            Assert.Equal("realm", config.LocalRealm);
+            var login = Assert.Single(Assert.Single(config.Role).Login);
+            Assert.Equal((7, "anna"), (login.Id, login.Name));
+
+            var brytpunkt = new BeräknaModellBrytpunkt(new DateTime(2024, 1, 31), 2, 9);
+            Assert.Equal(brytpunkt, ThroughTheSerializer(brytpunkt));
         }
     }
 }

@@ -78,6 +78,8 @@ namespace Backend.Tests
             await view.CleanUpAsync();
 
             Assert.Equal(new[] { "b", "gone", "new" }, view.elements[0].section.elements.Select(e => e.id));
+            await new SectionElementProtected().CleanUpAsync();
+            await new ViewElementProtected { elements = null }.CleanUpAsync();
         }
 
         [Fact]
@@ -187,6 +189,18 @@ namespace Backend.Tests
                 "/v2/notifications/functions/exceptions DELETE, OPTIONS",
                 "/v2/notifications/functions/{function}/exceptions DELETE, OPTIONS",
             }, routes);
+            Assert.Equal("/v2/contracts/{id}", typeof(ContractsItemPatch).GetCustomAttribute<RouteAttribute>().Path);
+        }
+
+        [Fact]
+        public void FilePatchExportsEachItemWithItsNameAndExpiry()
+        {
+            var patch = new FileValueProtectedPatch();
+            patch.items.Add(new FileValueProtectedPatchItem { id = "1", fileName = "avtal.pdf", expiryDate = new DateTime(2025, 1, 1) });
+
+            var item = Assert.Single(patch.ExportItemsToList());
+
+            Assert.Equal(("1", "avtal.pdf", (DateTime?)new DateTime(2025, 1, 1)), (item.id, item.fileName, item.expiryDate));
         }
     }
 }

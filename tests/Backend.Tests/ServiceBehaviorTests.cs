@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel;
 using System.ServiceModel.Channels;
 using Miroto;
 using Talranor;
@@ -33,6 +34,14 @@ namespace Backend.Tests
             var machine = Assert.IsType<MachineErrorException>(Relay(new MachineErrorException("Broken") { ErrorCode = "E1" }));
             Assert.Equal("E1", machine.ErrorCode);
             Assert.IsType<Talranor.Services.NotSignedInException>(Relay(new NotAuthenticatedException("Logga in")));
+        }
+
+        [Fact]
+        public void AFaultThatAlreadySuitsTheWireReachesTheCallerAsItIs()
+        {
+            var fault = ServiceExceptionBehaviorAttribute.WrapException(new FaultException("Custom"), new ReportingInfo("R-1", null, null, null, null));
+
+            Assert.Equal("Custom", fault.Message);
         }
     }
 }
