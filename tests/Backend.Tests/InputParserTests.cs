@@ -36,7 +36,8 @@ namespace Backend.Tests
             Assert.True(RegularExpression.IsValidMobilePhoneNumber("070-123 45 67"));
             Assert.True(RegularExpression.IsValidPhoneNumber("(08) 123-45-67"));
             string digits = new string('1', 40) + "x";
-            var check = Task.Run(() => RegularExpression.IsValidMobilePhoneNumber(digits) || RegularExpression.IsValidPhoneNumber(digits));
+            // A thread of its own, so a busy thread pool cannot delay the check past its wait.
+            var check = Task.Factory.StartNew(() => RegularExpression.IsValidMobilePhoneNumber(digits) || RegularExpression.IsValidPhoneNumber(digits), TaskCreationOptions.LongRunning);
             Assert.True(check.Wait(TimeSpan.FromSeconds(5)));
             Assert.False(check.Result);
         }
