@@ -451,13 +451,16 @@ namespace Talranor.Extensibility
 		private static void LoadExtension(Assembly baseAssembly, Assembly assembly)
 		{
 			string baseAssemblyName = baseAssembly.FullName;
+			// Both caches are copied once and published after the scan, as for the base assembly.
+			var newConstructors = new Dictionary<string, ConstructorInfo>(constructors);
+			var newRedirectedConstructors = new Dictionary<string, ConstructorInfo>(redirectedConstructors);
 			foreach (Type type in assembly.GetTypes()) {
 				if (type.IsClass && type.BaseType.Assembly.FullName == baseAssemblyName) {
 					ConstructorInfo ctor = type.GetConstructor(constructorBindingFlags, null, Type.EmptyTypes, null);
 					if (ctor != null) {
 						string baseTypeName = GetConstructorCacheName(type.BaseType);
 						ConstructorInfo existingConstructor;
-						redirectedConstructors.TryGetValue(baseTypeName, out existingConstructor);
+						newRedirectedConstructors.TryGetValue(baseTypeName, out existingConstructor);
 						if (existingConstructor != null) {
 							throw new InvalidOperationException(string.Format(
 								"The base type '{0}' has at least two extension types that when combined causes a conflict: '{1}' and '{2}'.",
@@ -465,15 +468,13 @@ namespace Talranor.Extensibility
 								type.AssemblyQualifiedName,
 								existingConstructor.DeclaringType.AssemblyQualifiedName));
 						}
-						var newConstructors = new Dictionary<string, ConstructorInfo>(constructors);
 						newConstructors[baseTypeName] = ctor;
-						constructors = newConstructors;
-						var newRedirectedConstructors = new Dictionary<string, ConstructorInfo>(redirectedConstructors);
 						newRedirectedConstructors[baseTypeName] = ctor;
-						redirectedConstructors = newRedirectedConstructors;
 					}
 				}
 			}
+			constructors = newConstructors;
+			redirectedConstructors = newRedirectedConstructors;
 		}
 
 		/// <summary>
