@@ -189,10 +189,8 @@ namespace Talranor.Extensibility {
 					requirement.Setter(null);
 				}
 				else {
-					// Activation is outside the try, so activation failures are not recorded as
-					// bind failures and end the whole Bind call.
-					object serviceInstance = ObjectActivator.Activate(serviceRef.Type);
 					try {
+						object serviceInstance = ObjectActivator.Activate(serviceRef.Type);
 						requirement.Setter(serviceInstance);
 						requirement.SetStatus(true, false, $"connected to {ObjectActivator.GetAssemblyDisplayName(serviceRef.Type.Assembly)}");
 					}
