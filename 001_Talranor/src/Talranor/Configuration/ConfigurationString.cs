@@ -282,7 +282,7 @@ namespace Talranor.Configuration
 			string val = ReadOptionalAttribute(file, searchMoreThanApplicationFolder, section, attributeNames);
 			if (val == null)
 				return defaultValue;
-			return double.Parse(val);
+			return double.Parse(val, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>

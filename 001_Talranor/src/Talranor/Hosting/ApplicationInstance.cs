@@ -16,8 +16,7 @@ namespace Talranor.Hosting
   {
     static ApplicationInstance()
     {
-      // Client hosts skip loading here, so config stays null until ApplicationInstanceId is read;
-      // PublicKey and WritePublicKey dereference config without loading it first.
+      // Client hosts skip loading here; each member that reads config loads it first.
       if (!HostEnvironment.IsClient)
       {
         EnsureLoaded();
@@ -141,12 +140,12 @@ namespace Talranor.Hosting
     }
 
     /// <summary>
-    /// Reading the file also replaces this process's own cached config with the other
-    /// application's, which affects PublicKey, WritePublicKey and HostingSupportEnvironment
-    /// afterwards.
+    /// The other application's file is read into a config of its own, so this process's cached
+    /// config is left as it is.
     /// </summary>
     private static SecurityKeyValue WaitForPublicKeyInApplicationInstanceFile(int timeoutSeconds, string applicationInstanceInfoFile)
     {
+      ApplicationInstanceConfig config;
       // A timeout of zero reads once without waiting. A missing file throws instead of returning
       // null.
       if (timeoutSeconds == 0)
@@ -180,6 +179,7 @@ namespace Talranor.Hosting
     /// </summary>
     public static void WritePublicKey(SecurityKeyValue publicKey)
     {
+      EnsureLoaded();
       if (config.PublicKey == null)
       {
         config.PublicKey = publicKey;        
@@ -201,6 +201,7 @@ namespace Talranor.Hosting
     {
       get
       {
+        EnsureLoaded();
         return config.PublicKey;
       }
     }
