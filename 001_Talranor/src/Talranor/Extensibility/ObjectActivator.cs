@@ -426,9 +426,9 @@ namespace Talranor.Extensibility
 			}
 			// Find extension-assemblies
 			{
-				// Extension files are named "<base file name>.<anything>.extension.dll" and are
+				// Extension files are named "<base simple name>.<anything>.extension.dll" and are
 				// loaded by name through normal binding, not from bytes.
-				searchPattern = Path.GetFileNameWithoutExtension(baseAssembly.Location) + ".*.extension.dll";
+				searchPattern = baseAssembly.GetName().Name + ".*.extension.dll";
 
 				foreach (string extensionFile in Directory.GetFiles(searchPath, searchPattern)) {
 					string assemblyName = Path.GetFileNameWithoutExtension(extensionFile);
