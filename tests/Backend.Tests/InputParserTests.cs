@@ -50,6 +50,17 @@ namespace Backend.Tests
             Assert.Null(ParseHelper.ParseIntNullable("12345678901"));
             Assert.Equal(new DateTime(2024, 3, 1), PresentationLogicServices.GetPeriodDateFromString("202403"));
             Assert.Null(PresentationLogicServices.GetDateStringDateWhenNeeded(new DateTime(9999, 12, 31), true));
+            Assert.Equal("20050101-1234", PresentationLogicServices.InsertPersonNrHyphen("0501011234"));
+            Assert.Equal("19800101-1234", PresentationLogicServices.InsertPersonNrHyphen("8001011234"));
+        }
+
+        [Fact]
+        public void UrlParametersAreEncoded()
+        {
+            var parameters = new Talranor.NamedParameterCollection();
+            parameters.Add("q", "a&b=c d");
+
+            Assert.Equal("&q=a%26b%3Dc%20d", parameters.ToUrlParameters(true));
         }
     }
 }

@@ -319,12 +319,11 @@ namespace Talranor
             for (int i = 0; i < Count; i++)
             {
                 // The non-short-circuit | evaluates both operands; the result is the same as ||.
-                // Keys and values are written without URL encoding.
                 if (i != 0 | beginWithAmp)
                     sb.Append("&");
-                sb.Append(this[i].Key);
+                sb.Append(Uri.EscapeDataString(this[i].Key));
                 sb.Append("=");
-                sb.Append(this[i].Value);
+                sb.Append(Uri.EscapeDataString(this[i].Value ?? ""));
             }
             return sb.ToString();
         }

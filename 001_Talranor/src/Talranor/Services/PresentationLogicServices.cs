@@ -616,8 +616,8 @@ namespace Talranor.Services
 
 		/// <summary>
 		/// Only whitespace is removed, so existing hyphens change the length and the input is then
-		/// returned as it is. Ten characters get a "19" century prefix. For example, "8001011234"
-		/// gives "19800101-1234".
+		/// returned as it is. Ten characters get the century of the latest date on or before today
+		/// with those six digits. For example, "8001011234" gives "19800101-1234".
 		/// </summary>
 		public static string InsertPersonNrHyphen(string pNummer)
 		{
@@ -630,7 +630,7 @@ namespace Talranor.Services
 			}
 			if (cleaned.Length == 10)
 			{
-				return "19" + cleaned.Insert(6, "-");
+				return (string.CompareOrdinal(cleaned.Substring(0, 6), DateTime.Today.ToString("yyMMdd", CultureInfo.InvariantCulture)) > 0 ? "19" : "20") + cleaned.Insert(6, "-");
 			}
 			return cleaned;
 		}
