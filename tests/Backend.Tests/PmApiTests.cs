@@ -245,6 +245,9 @@ namespace Backend.Tests
 
             var brytpunkt = new BeräknaModellBrytpunkt(new DateTime(2024, 1, 31), 2, 9);
             Assert.Equal(brytpunkt, ThroughTheSerializer(brytpunkt));
+
+            Assert.True(ThroughTheSerializer(new GrafEntitetInfo { TillåtUppslag = true }).TillåtUppslag);
+            Assert.Equal(3, ThroughTheSerializer(new Miroto.Pm.Api.Underhåll.DataContracts.SparaNodÅtgärdFörslagRadArg { NodKlassÅtgärdStyrningId = 3 }).NodKlassÅtgärdStyrningId);
         }
     }
 }

@@ -4,15 +4,13 @@ using Miroto.Pm.Api.NodStruktur.DataContracts;
 
 namespace Miroto.Pm.Api.Avtal.DataContracts
 {
-    /// <summary>
-    /// Nod has no DataMember attribute, so the DataContractSerializer does not write it.
-    /// </summary>
     [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
     public partial class AvtalVersionObjektInfo
     {
         /// <summary>
         /// Den noden som är kopplad till avtalet.
         /// </summary>
+        [DataMember]
         public NodDetaljeradInfo Nod { get; set; }
     }
 }

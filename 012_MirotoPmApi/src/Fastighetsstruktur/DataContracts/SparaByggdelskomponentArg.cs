@@ -5,11 +5,7 @@ using Miroto.Pm.Api.NodStruktur.DataContracts;
 
 namespace Miroto.Pm.Api.Fastighetsstruktur.DataContracts
 {
-    /// <summary>
-    /// This uses the same explicit contract name as SparaByggdelskomponentÄndraArg in the same
-    /// namespace, so the two names must not be moved independently.
-    /// </summary>
-    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1", Name = "FastighetFastighetsstrukturService")]
+    [DataContract(Namespace = "http://schemas.vendor.example/x1/pm/fastighet/ws/1")]
     public class SparaByggdelskomponentArg
     {
         /// <summary>

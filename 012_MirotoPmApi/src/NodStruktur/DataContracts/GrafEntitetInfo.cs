@@ -21,10 +21,7 @@ namespace Miroto.Pm.Api.NodStruktur.DataContracts
         public string Underbeteckning { get; set; }
         [DataMember]
         public List<GrafEntitetRelateratInfo> Relaterat { get; set; }
-        /// <summary>
-        /// Without DataMember this flag is never serialized, so it stays false on the receiving
-        /// side.
-        /// </summary>
+        [DataMember]
         public bool TillåtUppslag { get; set; }
     }
 }

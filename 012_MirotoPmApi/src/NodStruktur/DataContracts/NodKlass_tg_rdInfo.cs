@@ -103,10 +103,7 @@ namespace Miroto.Pm.Api.NodStruktur.DataContracts
 
             private set { }
         }
-        /// <summary>
-        /// Not marked as a data member, so it is never serialized and arrives as null on the
-        /// receiving side.
-        /// </summary>
+        [DataMember]
         public bool? Enhetspris { get; set; }
 
         [DataMember]

@@ -16,10 +16,7 @@ namespace Miroto.Pm.Api.Underhåll.DataContracts
     public int NodÅtgärdFörslagId { get; set; }
     [DataMember]
     public int? NodKlassÅtgärdTypId { get; set; }
-    /// <summary>
-    /// Carries no DataMember, so this value is never serialized and arrives as null on the other
-    /// side.
-    /// </summary>
+    [DataMember]
     public int? NodKlassÅtgärdStyrningId { get; set; }
     [DataMember]
     public string Notering { get; set; }

@@ -291,10 +291,7 @@ namespace Miroto.Pm.Api.Ärende.DataContracts
         [DataMember]
         public bool KällaFrånÄrendeRadGruppHarPris { get; set; }
 
-        /// <summary>
-        /// This property has no DataMember attribute, so the data contract serializer skips it and
-        /// it never crosses the wire.
-        /// </summary>
+        [DataMember]
         public string NodInstallationProduktNr { get; set; }
 
         ExtensionDataObject IExtensibleDataObject.ExtensionData { get; set; }

@@ -26,10 +26,7 @@ namespace Miroto.Pm.Api.Ärende.DataContracts
         public string ÄrendeGuid { get; set; }
         [DataMember]
         public ÄrendeRadInfo ÄrendeRad { get; set; }
-        /// <summary>
-        /// Has no DataMember attribute, so it is never sent or received and stays null on the far
-        /// side.
-        /// </summary>
+        [DataMember]
         public string ÄrendeTypKod { get; set; }
         [DataMember]
         public int? ÄrendeRadGruppId { get; set; }
