@@ -190,6 +190,14 @@ namespace Backend.Tests
                 "/v2/notifications/functions/{function}/exceptions DELETE, OPTIONS",
             }, routes);
             Assert.Equal("/v2/contracts/{id}", typeof(ContractsItemPatch).GetCustomAttribute<RouteAttribute>().Path);
+            Assert.True(typeof(IReturn<Miroto.Pm.PortalApi.Internal.Client.Interfaces.EstateNodeFloorPlans>).IsAssignableFrom(typeof(Miroto.Pm.PortalApi.Internal.Client.Interfaces.EstateNodeFloorPlansGet)));
+        }
+
+        [Fact]
+        public void FieldPatchesGiveTheDataTypeOfTheFieldTheyChange()
+        {
+            Assert.Equal(((IField)new MarketApplicationFieldFieldProtected()).dataType, ((IFieldPatchDataType)new MarketApplicationFieldFieldProtectedPatch("f")).dataType.value);
+            Assert.Equal(((IField)new MarketApplicantFieldFieldProtected()).dataType, ((IFieldPatchDataType)new MarketApplicantFieldFieldProtectedPatch("f")).dataType.value);
         }
 
         [Fact]

@@ -7,7 +7,7 @@ namespace Miroto.Pm.PortalApi.Internal.Client.Interfaces
     /// plan.
     /// </summary>
     [Route("/internal/estate/node/{id}/floorPlans/", "GET, OPTIONS")]
-    public class EstateNodeFloorPlansGet : IReturn<EstateNodeItem>
+    public class EstateNodeFloorPlansGet : IReturn<EstateNodeFloorPlans>
     {
         public string id { get; set; }
     }

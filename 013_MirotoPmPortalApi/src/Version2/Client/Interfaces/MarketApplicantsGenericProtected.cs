@@ -224,10 +224,10 @@ namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces
 		public Patch<double?> renewalIntervalDays { get; set; }
 
 		/// <summary>
-		/// Through the interface the data type is always "marketField", whatever the public
-		/// dataType holds.
+		/// Through the interface the data type is always "marketApplicantField", whatever the
+		/// public dataType holds.
 		/// </summary>
-		Patch<string> IFieldPatchDataType.dataType => (Patch<string>)"marketField";
+		Patch<string> IFieldPatchDataType.dataType => (Patch<string>)"marketApplicantField";
 	}
 
 	public class MarketApplicantFieldValueProtected : IValue, IValueDataType, IValueFind

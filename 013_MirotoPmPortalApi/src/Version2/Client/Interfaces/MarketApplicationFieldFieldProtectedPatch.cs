@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace Miroto.Pm.PortalApi.Version2.Client.Interfaces {
 	public class MarketApplicationFieldFieldProtectedPatch : IFieldPatch, IFieldPatchPath, IFieldPatchDataType, IFieldPatchRemove, IFieldPatchTemporary, IFieldPatchId {
-		Patch<string> IFieldPatchDataType.dataType => "marketField";
+		Patch<string> IFieldPatchDataType.dataType => "marketApplicationField";
 
 		public MarketApplicationFieldFieldProtectedPatch(string path) {
 			this.path = path;
