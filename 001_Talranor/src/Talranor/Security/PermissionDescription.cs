@@ -241,7 +241,7 @@ namespace Talranor.Security
                     if (acceptIncomming)
                     {
                         sinkProv = new BinaryServerFormatterSinkProvider();
-                        sinkProv.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full;
+                        sinkProv.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Low;
 
                         Talranor.Security.Remoting.ClientAuthenticationSinkProvider cliProv = new Talranor.Security.Remoting.ClientAuthenticationSinkProvider();                        
                         cliProv.Next = new BinaryClientFormatterSinkProvider();
