@@ -145,15 +145,15 @@ namespace Talranor.Hosting
     /// </summary>
     private static SecurityKeyValue WaitForPublicKeyInApplicationInstanceFile(int timeoutSeconds, string applicationInstanceInfoFile)
     {
-      ApplicationInstanceConfig config;
+      ApplicationInstanceConfig otherConfig;
       // A timeout of zero reads once without waiting. A missing file throws instead of returning
       // null.
       if (timeoutSeconds == 0)
       {
-        config = ApplicationInstanceConfig.Deserialize(File.ReadAllBytes(applicationInstanceInfoFile));
-        if (config.PublicKey != null)
+        otherConfig = ApplicationInstanceConfig.Deserialize(File.ReadAllBytes(applicationInstanceInfoFile));
+        if (otherConfig.PublicKey != null)
         {
-          return config.PublicKey;
+          return otherConfig.PublicKey;
         }
       }
       else
@@ -161,10 +161,10 @@ namespace Talranor.Hosting
         // Polls twice per second, so 10 seconds gives 20 reads, about 10 s in all.
         for (int counter = 0; counter < timeoutSeconds * 2; counter++)
         {
-          config = ApplicationInstanceConfig.Deserialize(File.ReadAllBytes(applicationInstanceInfoFile));
-          if (config.PublicKey != null)
+          otherConfig = ApplicationInstanceConfig.Deserialize(File.ReadAllBytes(applicationInstanceInfoFile));
+          if (otherConfig.PublicKey != null)
           {
-            return config.PublicKey;
+            return otherConfig.PublicKey;
           }
 
           System.Threading.Thread.Sleep(500);
